@@ -17,6 +17,9 @@ namespace InterProcess {
   };
 
   public abstract partial class IPCCommandProcessor : LogObject {
+    public abstract System.Threading.Tasks.Task<MessageCommandReplyData> invokeCommandAsync(IPCSubSystemType subSystem, string commandId,
+      MessageCommandRequestData commandData, ClientInfo clientInfo, ToolProgress? progress = null);
+
     public MessageCommandReplyData invokeCommand(IPCSubSystemType subSystem, string commandId,
       MessageCommandRequestData commandData, ClientInfo clientInfo, ToolProgress? progress = null) {
       // Blocks the caller until the async call finishes; GetResult rethrows the original

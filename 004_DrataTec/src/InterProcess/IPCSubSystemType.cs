@@ -11,6 +11,8 @@ namespace InterProcess
     Storage,
     FastStorage,
     Resource,
-    Comm
+    Comm,
+    HPCPack,
+    HPCCloudQueue
   }
 }

@@ -145,4 +145,15 @@ namespace DrataTec.EmbeddedSolver
             return defaultValue;
         }
     }
+
+    /// <summary>
+    /// Settings of the embedded solver; carries whatever JSON it is given.
+    /// </summary>
+    public class DataEmbeddedSolverSettings : BasicJsonObject
+    {
+        public DataEmbeddedSolverSettings() { }
+        public DataEmbeddedSolverSettings(DataEmbeddedSolverSettings o) : base(o) { }
+        public DataEmbeddedSolverSettings(JsonObject o) : base(o) { }
+        public DataEmbeddedSolverSettings(BasicJsonObject o) : base(o) { }
+    }
 }

@@ -249,14 +249,14 @@ namespace InterProcess.Types
         public long getInt52(long defaultValue = 0)
         {
             double d = getDouble(defaultValue);
-            if (NumHelper.int52Min() >= d && NumHelper.int52Max() <= d)
+            if (NumHelper.int52Min() <= d && NumHelper.int52Max() >= d)
                 return (long)d;
             return defaultValue;
         }
 
         public void setInt52(long value)
         {
-            if (NumHelper.int52Min() < value || NumHelper.int52Max() > value)
+            if (NumHelper.int52Min() > value || NumHelper.int52Max() < value)
                 throw new ArgumentOutOfRangeException("Value is larger than max int supported");
             setDouble((double)value);
         }
@@ -269,14 +269,14 @@ namespace InterProcess.Types
         public ulong getUInt52(ulong defaultValue = 0)
         {
             double d = getDouble(defaultValue);
-            if (NumHelper.uint52Min() >= d && NumHelper.uint52Max() <= d)
+            if (NumHelper.uint52Min() <= d && NumHelper.uint52Max() >= d)
                 return (ulong)d;
             return defaultValue;
         }
 
         public void setUInt52(ulong value)
         {
-            if (NumHelper.uint52Min() < value || NumHelper.uint52Max() > value)
+            if (NumHelper.uint52Min() > value || NumHelper.uint52Max() < value)
                 throw new ArgumentOutOfRangeException("Value is larger than max int supported");
             setDouble((double)value);
         }
@@ -295,7 +295,7 @@ namespace InterProcess.Types
             if (isInt52())
             {
                 double d = getDouble((double)defaultValue);
-                if (NumHelper.int52Min() >= d && NumHelper.int52Max() <= d)
+                if (NumHelper.int52Min() <= d && NumHelper.int52Max() >= d)
                     return (long)d;
             }
             else if (isString())
@@ -313,7 +313,7 @@ namespace InterProcess.Types
 
         public void setInt64(long value)
         {
-            if (NumHelper.int52Min() >= value && NumHelper.int52Max() <= value)
+            if (NumHelper.int52Min() <= value && NumHelper.int52Max() >= value)
             {
                 setInt52(value);
                 return;
@@ -333,7 +333,7 @@ namespace InterProcess.Types
             if (isUInt52())
             {
                 double d = getDouble((double)defaultValue);
-                if (NumHelper.uint52Min() >= d && NumHelper.uint52Max() <= d)
+                if (NumHelper.uint52Min() <= d && NumHelper.uint52Max() >= d)
                     return (ulong)d;
             }
             else if (isString())
@@ -349,7 +349,7 @@ namespace InterProcess.Types
 
         public void setUInt64(ulong value)
         {
-            if (NumHelper.uint52Min() >= value && NumHelper.uint52Max() <= value)
+            if (NumHelper.uint52Min() <= value && NumHelper.uint52Max() >= value)
             {
                 setUInt52(value);
                 return;

@@ -11,6 +11,8 @@ namespace ServiceDotNet.InterProcess
     Storage,
     FastStorage,
     Resource,
-    Comm
+    Comm,
+    HPCPack,
+    HPCCloudQueue
   }
 }

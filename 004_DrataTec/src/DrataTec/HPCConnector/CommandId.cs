@@ -1,0 +1,68 @@
+namespace DrataTec.HPCConnector
+{
+    /// <summary>
+    /// Command names of the queue connectors; the stored text comes from CommandId_Helper.
+    /// </summary>
+    public enum CommandId
+    {
+        Unknown,
+        Initialize,
+        Terminate,
+        UpdateConfig,
+        QueueInfo,
+        QueueListJobIds,
+        QueueCanAccessFilePath,
+        QueueCanAccessDeployment,
+        QueueSpecial,
+        QueueJobAdd,
+        QueueJobAddCommand,
+        QueueJobAddValidate,
+        QueueJobAddContinue,
+        QueueJobAddContinueCommand,
+        QueueJobAddContinueValidate,
+        QueueJobModify,
+        QueueJobModifyCommand,
+        QueueJobModifyValidate,
+        QueueJobRemove,
+        QueueJobConfigure,
+        QueueJobSubmit,
+        QueueJobStateInfo,
+        QueueJobInfo,
+        QueueJobDiagnostics,
+        QueueJobStop,
+        QueueJobLock,
+        QueueJobUnlock,
+        QueueJobLockInfo,
+        QueueJobStorageFileId,
+        QueueJobStorageDirectoryId,
+        QueueJobStorageInfo,
+        QueueJobStorageMetaData,
+        QueueJobStorageRemove,
+        QueueJobStorageFileRead,
+        QueueJobStorageFileCreate,
+        QueueJobStorageFileWrite,
+        QueueJobStorageFileInfo,
+        QueueJobStorageFileDownload,
+        QueueJobStorageFileUpload,
+        QueueJobMetaDataFileId,
+
+        // The HPC Pack processor's names for the same commands, so they travel as the strings
+        // above.
+        HPCPackInitialize = Initialize,
+        HPCPackTerminate = Terminate,
+        HPCPackUpdateConfig = UpdateConfig,
+        HPCPackQueueInfo = QueueInfo,
+        HPCPackQueueListJobIds = QueueListJobIds,
+        HPCPackQueueJobAdd = QueueJobAdd,
+        HPCPackQueueJobAddContinue = QueueJobAddContinue,
+        HPCPackQueueJobModify = QueueJobModify,
+        HPCPackQueueJobSubmit = QueueJobSubmit,
+        HPCPackQueueJobStop = QueueJobStop,
+        HPCPackQueueJobRemove = QueueJobRemove,
+        HPCPackQueueJobInfo = QueueJobInfo,
+        HPCPackQueueJobLock = QueueJobLock,
+        HPCPackQueueJobUnlock = QueueJobUnlock,
+        HPCPackQueueJobLockInfo = QueueJobLockInfo,
+        HPCPackQueueJobStorageMetaDataFileId = QueueJobMetaDataFileId,
+    }
+}

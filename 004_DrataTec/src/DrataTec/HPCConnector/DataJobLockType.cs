@@ -1,0 +1,13 @@
+namespace DrataTec.HPCConnector
+{
+    /// <summary>
+    /// How jobs are locked on submit.
+    /// </summary>
+    public enum DataJobLockType
+    {
+        None,
+        LockByClientInfo,
+        JobDeleteOnFinish,
+        JobCustom,
+    }
+}

@@ -1,0 +1,9 @@
+namespace InterProcess
+{
+  public enum DirectoryFilterType : int
+  {
+    Unknown = 0,
+    Wildcard,
+    RegExp
+  }
+}

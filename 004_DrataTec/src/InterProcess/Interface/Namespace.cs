@@ -1,0 +1,5 @@
+// The namespace InterProcess.Interface is imported by generated code that uses none of its types; this
+// declaration makes it exist.
+namespace InterProcess.Interface
+{
+}
