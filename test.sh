@@ -4,4 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build DrataTec.sln
+# The Meldafen platform stand-in and azurite (the tests find them at their default settings).
+trap 'bash stubs/MeldafenPlatform/stop.sh' EXIT
+bash stubs/MeldafenPlatform/start.sh
 dotnet test DrataTec.sln --no-build

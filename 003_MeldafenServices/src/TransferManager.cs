@@ -321,7 +321,7 @@ namespace Meldafen.Services
 
                 // The map covers the whole file at its encrypted length. Parts are downloaded into
                 // their own ranges, then decrypted in place in that same range.
-                using (var mmf = MemoryMappedFile.CreateFromFile(output, null, 0, MemoryMappedFileAccess.ReadWrite, null, HandleInheritability.None, true))
+                using (var mmf = MemoryMappedFile.CreateFromFile(output, null, 0, MemoryMappedFileAccess.ReadWrite, HandleInheritability.None, true))
                 {
                     var tasks = new List<Task>();
                     Exception err = null;
@@ -514,7 +514,7 @@ namespace Meldafen.Services
                 {
                     // The map is sized for the ciphertext. The plaintext is copied to its start
                     // and grows to EncryptedSize as parts are encrypted in place.
-                    using (var mmf = MemoryMappedFile.CreateNew(null, upload.EncryptedSize, MemoryMappedFileAccess.ReadWrite, MemoryMappedFileOptions.None, null, HandleInheritability.None))
+                    using (var mmf = MemoryMappedFile.CreateNew(null, upload.EncryptedSize, MemoryMappedFileAccess.ReadWrite, MemoryMappedFileOptions.None, HandleInheritability.None))
                     {
                         // Copy plaintext from upload.SourcePath
                         using (var unencrypted = mmf.CreateViewStream(0, input.Length, MemoryMappedFileAccess.Write))

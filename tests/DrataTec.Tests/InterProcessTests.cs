@@ -4,6 +4,7 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using InterProcess;
 using InterProcess.Types;
+using DrataTec.HPCConnector;
 using Xunit;
 
 public class InterProcessTests
@@ -80,6 +81,10 @@ public class InterProcessTests
         Assert.True(MessageVersion.isCompatible(MessageVersion.fromString("1.9.7")));
         Assert.True(MessageVersion.isCompatible(MessageVersion.fromString("")));
         Assert.False(MessageVersion.isCompatible(MessageVersion.fromString("2.0.0")));
+        Assert.True(HPCConnectorDataFileVersion.isCompatible(HPCConnectorDataFileVersion.fromString("3")));
+        Assert.True(HPCConnectorDataFileVersion.isCompatible(HPCConnectorDataFileVersion.fromString("3.9")));
+        Assert.False(HPCConnectorDataFileVersion.isCompatible(HPCConnectorDataFileVersion.fromString("4.0")));
+        Assert.False(HPCConnectorDataFileVersion.isCompatible(HPCConnectorDataFileVersion.fromString("2.9")));
         Assert.True(ApplicationVersion.fromString("2023.10") > ApplicationVersion.fromString("2023.9.9"));
         Assert.True(ApplicationVersion.fromString("2023.2") < new ApplicationVersion(new uint[] { 2023, 2, 3 }));
         Assert.True(ApplicationVersion.fromString("2023.2.3") >= 18);

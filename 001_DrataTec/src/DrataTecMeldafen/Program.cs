@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Threading.Tasks;
-using System.Media;
 using System.Reflection;
 using System.Text.Json.Nodes;
 using Tools;

@@ -179,7 +179,7 @@ namespace DrataTec.HPCConnector
 			if (!File.Exists(filePath))
 				return await Task.FromResult(false);
 
-			FileInfo fileInfo = new FileInfo(filePath);
+			System.IO.FileInfo fileInfo = new System.IO.FileInfo(filePath);
 			if (fileInfo.Length <= 0)
 				return await Task.FromResult(false);
 
@@ -196,7 +196,7 @@ namespace DrataTec.HPCConnector
 			if (!File.Exists(filePath))
 				throw new Exception("File does not exist");
 
-			FileInfo fileInfo = new FileInfo(filePath);
+			System.IO.FileInfo fileInfo = new System.IO.FileInfo(filePath);
 			if (fileInfo.Length <= 0)
 				throw new Exception("Empty File");
 

@@ -1,0 +1,7 @@
+namespace Meldafen.Services.Models
+{
+    public class Analysis
+    {
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Meldafen.Services.Models
+{
+    public class Job
+    {
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Meldafen.Services.Models
+{
+    public class JobStatus
+    {
+        public string Id { get; set; }
+    }
+}

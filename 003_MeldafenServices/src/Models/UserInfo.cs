@@ -1,0 +1,7 @@
+namespace Meldafen.Services.Models
+{
+    public class UserInfo
+    {
+        public Storage DefaultStorage { get; set; }
+    }
+}
