@@ -206,7 +206,7 @@ namespace DrataTec.HPCConnector {
                         if (lockInfo) 
                             data.setJobLockInfo(new SimpleOptional<DataJobLockInfo>(lockInfo.Value));
                         else 
-                            data.setJobLockInfo(null);
+                            data.setJobLockInfo(new SimpleOptional<DataJobLockInfo>());
                         return data;
                     });
                 }
@@ -367,7 +367,7 @@ namespace DrataTec.HPCConnector {
                         DataClusterNodeInfo clusterNodeInfo = new DataClusterNodeInfo();
                         clusterNodeInfo.setId(node.name);
                         clusterNodeInfo.setName(node.name);
-                        clusterNodeInfo.setPlatform(new Utilities.Platform(node.operatingSystem(), HardwareArchitecture.X64));
+                        clusterNodeInfo.setPlatform(new Utilities.Platform(node.operatingSystem(), HardwareArchitecture.x86_64));
                         clusterNodeInfo.setNumberOfCores((uint)(node.cores));
                         clusterNodeInfo.setTotalMemory((ulong)(node.memory));
                         List<DataClusterNodeGPUInfo> GPUs = new List<DataClusterNodeGPUInfo>();
@@ -380,6 +380,9 @@ namespace DrataTec.HPCConnector {
                         clusterNodeInfos.Add(clusterNodeInfo);
                     }
                 }
+
+                // The "Any" platform (Unknown) takes the nodes of every operating system.
+                m_PlatformNodes[OperatingSystem.Unknown] = nodes.Select(n => n.name).ToList();
 
                 if (allowNodeSelection) {
                     clusterInfo.setNodes(clusterNodeInfos);
@@ -808,20 +811,7 @@ namespace DrataTec.HPCConnector {
             // The lock is written onto the job before it is added, so the job reaches the
             // scheduler already carrying its lock properties.
             if (getJobLockType() == DataJobLockType.LockByClientInfo) {
-                DataJobLockInfo lockInfo = new DataJobLockInfo();
-
-                DataJobLockUserInfo userInfo = new DataJobLockUserInfo();
-                userInfo.setApplicationName(clientInfo.getApplication().getName());
-                userInfo.setHostName(clientInfo.getMachine().getHostName());
-                userInfo.setUserName(clientInfo.getMachine().getUserName());
-                userInfo.setPID(clientInfo.getApplication().getPID());
-                lockInfo.setLockedBy(userInfo);
-
-                long expirationSeconds = m_Config.getJobLock().getLockExpiration();
-                // The lock expiry is an absolute UTC time, equal to now plus the configured number
-                // of seconds.
-                lockInfo.setLockExpiry(DateTime.UtcNow.AddSeconds(expirationSeconds));
-                writeLock(job, lockInfo);
+                writeLock(job, createLock(clientInfo));
             }
 
             // The false argument means the job is not in the queue yet. In that case hold and
@@ -1107,9 +1097,9 @@ namespace DrataTec.HPCConnector {
                 DataJobLockInfo lockInfo = readLock(job);
                 if ((lockInfo == null) || force || isMatch(lockInfo, clientInfo)) {
                     for (int i = 0; i < 5; i++) {
-                        writeLock(job, null);
+                        writeLock(job, createLock(clientInfo));
                         for (int j = 0; j < 5; j++) {
-                            if (readLock(job) == lockInfo) return true;
+                            if (isMatch(readLock(job), clientInfo)) return true;
                         }
                     }
                 }
@@ -1534,10 +1524,10 @@ namespace DrataTec.HPCConnector {
                             string licenseKeyPrefixed = licensePrefix + licenseKey;
                             int licenseCount = dLicense.getCount();
                             switch (dLicense.getCountType()) {
-                                case DataLicenseInfoCountType.Generic:
+                                case DataLicenseInfoCountType.PerCore:
                                     job.SoftwareLicense.Add(licenseKeyPrefixed + ":*");
                                     break;
-                                case DataLicenseInfoCountType.Number:
+                                case DataLicenseInfoCountType.PerJob:
                                     job.SoftwareLicense.Add(licenseKeyPrefixed + ":" + licenseCount.ToString());
                                     break;
                                 default:
@@ -1671,6 +1661,24 @@ namespace DrataTec.HPCConnector {
             if (info.getApplicationName() != clientInfo.getApplication().getName()) return false;
 
             return true;
+        }
+
+        private DataJobLockInfo createLock(ClientInfo clientInfo)
+        {
+            DataJobLockInfo lockInfo = new DataJobLockInfo();
+
+            DataJobLockUserInfo userInfo = new DataJobLockUserInfo();
+            userInfo.setApplicationName(clientInfo.getApplication().getName());
+            userInfo.setHostName(clientInfo.getMachine().getHostName());
+            userInfo.setUserName(clientInfo.getMachine().getUserName());
+            userInfo.setPID(clientInfo.getApplication().getPID());
+            lockInfo.setLockedBy(userInfo);
+
+            long expirationSeconds = m_Config.getJobLock().getLockExpiration();
+            // The lock expiry is an absolute UTC time, equal to now plus the configured number
+            // of seconds.
+            lockInfo.setLockExpiry(DateTime.UtcNow.AddSeconds(expirationSeconds));
+            return lockInfo;
         }
 
         private void writeLock(ISchedulerJob job, DataJobLockInfo lockInfo)
@@ -1808,7 +1816,7 @@ namespace DrataTec.HPCConnector {
                 if (args.Exception != null) {
                     s = s + " - " + args.Exception.Message;
                 }
-                addTolog(s, LogLevel.Info);
+                addTolog(s, LogLevel.Informational);
 
                 // Only Disconnected and Unauthorized are passed on to the base disconnect event.
                 // Every event is logged, and errors in this handler are swallowed.

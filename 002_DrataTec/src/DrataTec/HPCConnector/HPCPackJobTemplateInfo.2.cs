@@ -174,12 +174,12 @@ namespace DrataTec.HPCConnector
         /// Enum.TryParse here is case-sensitive and also accepts numeric strings. A Default that
         /// does not match a JobUnitType name leaves the earlier default in place.
         /// </summary>
-        static private void parseJobTemplateXMLEnum(HPCPackJobTemplateInfoVariableList<JobUnitType> target, XmlReader xmlReader)
+        static private void parseJobTemplateXMLEnum(HPCPackJobTemplateInfoVariableList<Microsoft.Hpc.Scheduler.Properties.JobUnitType> target, XmlReader xmlReader)
         {
             target.enabled = true;
 
             string DefaultValueAttribValue = xmlReader.GetAttribute("Default");
-            JobUnitType DefaultValue;
+            Microsoft.Hpc.Scheduler.Properties.JobUnitType DefaultValue;
             if (!String.IsNullOrEmpty(DefaultValueAttribValue) && Enum.TryParse(DefaultValueAttribValue, out DefaultValue))
             {
                 target.defaultValue = DefaultValue;
@@ -191,16 +191,17 @@ namespace DrataTec.HPCConnector
                 // Entries are split on commas, and any entry that does not parse as a JobUnitType
                 // is dropped.
                 string[] ValueRange = ValueRangeAttribValue.Split(',');
-                List<JobUnitType> ValueList = new List<JobUnitType>();
+                List<Microsoft.Hpc.Scheduler.Properties.JobUnitType> ValueList = new List<Microsoft.Hpc.Scheduler.Properties.JobUnitType>();
 
                 foreach (string ValueString in ValueRange)
                 {
-                    JobUnitType ValueEnum;
+                    Microsoft.Hpc.Scheduler.Properties.JobUnitType ValueEnum;
                     if (Enum.TryParse(ValueString, out ValueEnum))
                     {
                         ValueList.Add(ValueEnum);
                     }
                 }
+                target.valueRange = ValueList;
             }
         }
 
@@ -455,7 +456,7 @@ namespace DrataTec.HPCConnector
             // GPU limits are taken from the socket settings whenever GPU is a possible unit type.
             // The initial unit-type list includes Gpu, so this also happens when the template
             // gives no ValueRange for UnitType.
-            if (!ret_JobTemplateInfo.unitType.enabled || ret_JobTemplateInfo.unitType.contains(JobUnitType.Gpu))
+            if (!ret_JobTemplateInfo.unitType.enabled || ret_JobTemplateInfo.unitType.contains(Microsoft.Hpc.Scheduler.Properties.JobUnitType.Gpu))
             {
                 // This assigns the same objects, not copies, so minGPUs and minSockets (and
                 // likewise the two max settings) stay one setting. Changing the bounds of one
@@ -488,8 +489,8 @@ namespace DrataTec.HPCConnector
         /// Unit type allows all four kinds and defaults to Core. It takes the constructor's default
         /// enabled value rather than false.
         /// </summary>
-        public HPCPackJobTemplateInfoVariableList<JobUnitType> unitType = new HPCPackJobTemplateInfoVariableList<JobUnitType>(
-            new List<JobUnitType>(new JobUnitType[] { JobUnitType.Core, JobUnitType.Socket, JobUnitType.Node,JobUnitType.Gpu }), JobUnitType.Core);
+        public HPCPackJobTemplateInfoVariableList<Microsoft.Hpc.Scheduler.Properties.JobUnitType> unitType = new HPCPackJobTemplateInfoVariableList<Microsoft.Hpc.Scheduler.Properties.JobUnitType>(
+            new List<Microsoft.Hpc.Scheduler.Properties.JobUnitType>(new Microsoft.Hpc.Scheduler.Properties.JobUnitType[] { Microsoft.Hpc.Scheduler.Properties.JobUnitType.Core, Microsoft.Hpc.Scheduler.Properties.JobUnitType.Socket, Microsoft.Hpc.Scheduler.Properties.JobUnitType.Node,Microsoft.Hpc.Scheduler.Properties.JobUnitType.Gpu }), Microsoft.Hpc.Scheduler.Properties.JobUnitType.Core);
 
         /// <summary>
         /// Node group operation defaults to Intersect and, like unitType, uses the constructor's
