@@ -128,6 +128,13 @@ public class DrataTecMeldafenTests : IDisposable
         using var session = new Session();
         string source = MakeFile(1024 * 1024 + 33);
 
+        session.Runner.WriteLine("{\"Type\":\"Connect\"}");
+        JsonNode info = JsonNode.Parse(session.Runner.ReadLine());
+        Assert.Equal("Info", (string)info["Type"]);
+        Assert.Equal("Meldafen", (string)info["CommId"]);
+        session.Runner.WriteLine("{\"Type\":\"HeartBeat\"}");
+        Assert.Equal("HeartBeat", (string)JsonNode.Parse(session.Runner.ReadLine())["Type"]);
+
         Assert.Contains("not initialized", (string)session.Request("Upload", $"{{\"FilePath\":\"{source}\"}}")["Error"]);
         Assert.Null(session.Request("Initialize", $"{{\"APIKey\":\"{Key}\"}}")["Error"]);
 
