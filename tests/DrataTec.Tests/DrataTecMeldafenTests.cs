@@ -136,6 +136,8 @@ public class DrataTecMeldafenTests : IDisposable
         Assert.Equal("HeartBeat", (string)JsonNode.Parse(session.Runner.ReadLine())["Type"]);
 
         Assert.Contains("not initialized", (string)session.Request("Upload", $"{{\"FilePath\":\"{source}\"}}")["Error"]);
+        // A refused key leaves the server uninitialized, so the right key is tried afresh.
+        Assert.Contains("401", (string)session.Request("Initialize", "{\"APIKey\":\"wrong-key\"}")["Error"]);
         Assert.Null(session.Request("Initialize", $"{{\"APIKey\":\"{Key}\"}}")["Error"]);
 
         session.Send("Upload", $"{{\"FilePath\":\"{source}\",\"TransferConcurrency\":2}}");

@@ -149,17 +149,20 @@ namespace DrataTec.HPCConnector
 			if (String.IsNullOrEmpty(m_Url))
 				throw new Exception("URL is not set");
 
-			// The client is stored before the user info call, so if that check fails the client
-			// stays set and later Initialize calls return early without retrying.
-			m_MeldafenClient = new PlatformClient(apiKey, m_Url);
+			// The client is stored only after the user info call, so if that check fails a later
+			// Initialize tries again.
+			PlatformClient client = new PlatformClient(apiKey, m_Url);
 
 			// Fetching user info proves the key and URL work before any transfer is attempted.
-			await m_MeldafenClient.GetUserInfoAsync(progress != null ? progress.getCancellationToken() : CancellationToken.None)
+			await client.GetUserInfoAsync(progress != null ? progress.getCancellationToken() : CancellationToken.None)
 				.ContinueWith(c => {
 					if (c.Exception != null)
 						throw c.Exception;
+					if (c.IsCanceled)
+						throw new OperationCanceledException();
 					return;
 				});
+			m_MeldafenClient = client;
 		}
 
 		private async Task terminateAsync(InterProcess.ClientInfo clientInfo, ToolProgress progress)
