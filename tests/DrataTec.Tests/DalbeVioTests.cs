@@ -137,7 +137,7 @@ public class DalbeVioTests
 
         JsonNode queue = session.Data("QueueInfo", "{\"SolveApplications\":[\"Designer\"]}")["QueueInfo"];
         JsonArray subQueues = queue["SubQueues"].AsArray();
-        Assert.Equal(new[] { "Default", "LinuxGPU" }, subQueues.Select(q => (string)q["Id"]).ToArray());
+        Assert.Equal(new[] { "Default", "LinuxGPU", "LinuxGPUOnly" }, subQueues.Select(q => (string)q["Id"]).ToArray());
         // Default: Core only as its template says, on every compute node and each OS alone.
         JsonArray platforms = subQueues[0]["Platforms"].AsArray();
         Assert.Equal(new[] { "Any", "Windows", "Linux" }, platforms.Select(p => (string)p["Id"]).ToArray());
@@ -151,6 +151,8 @@ public class DalbeVioTests
         Assert.Equal(new[] { "Core", "GPU" }, Strings(gpu["JobUnitTypes"]));
         Assert.Equal(4, (int)gpu["MaxNumberOfGPUs"]);
         Assert.Equal(new[] { "LIN02" }, Strings(gpu["NodeLists"][0]["Nodes"]));
+        // LinuxGPUOnly: a template that allows GPU alone is offered too.
+        Assert.Equal(new[] { "GPU" }, Strings(subQueues[2]["Platforms"].AsArray().Single()["JobUnitTypes"]));
 
         session.Data("Terminate", "{}");
         Assert.Equal(0, session.Close().ExitCode);

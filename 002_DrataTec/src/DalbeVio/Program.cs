@@ -76,8 +76,8 @@ namespace DalbeVio
                 if (args[i] == "-headNode")
                 {
                     // The value is read from the next argument and i is not advanced, so that
-                    // value is checked again as an option on the next pass. If -headNode is the
-                    // last argument, args[i + 1] is out of range.
+                    // value is checked again as an option on the next pass.
+                    if (i + 1 >= args.Length) { Console.Error.WriteLine("-headNode needs a head node name"); return 1; }
                     headNode = args[i + 1];
                 }
                 else if (args[i] == "-listHeadNodes")
@@ -100,6 +100,7 @@ namespace DalbeVio
                 }
                 else if (args[i] == "-test")
                 {
+                    if (i + 1 >= args.Length) { Console.Error.WriteLine("-test needs a head node name"); return 1; }
                     Scheduler scheduler = new Scheduler();
 
                     // create a connection context for the given head node

@@ -418,9 +418,9 @@ namespace DrataTec.HPCConnector {
                 HPCPackJobTemplateInfo jobTemplateInfo = HPCPackJobTemplateInfo.CreateFromXml(m_Scheduler.GetJobTemplateXml(jobTemplateName));
                 m_JobTemplates.Add(jobTemplateName, jobTemplateInfo);
 
-                // Templates that restrict the unit type and exclude Core are skipped here, before
-                // any sub-queue is built for them.
-                if (jobTemplateInfo.unitType.enabled && (!jobTemplateInfo.unitType.valueRange.Contains(Microsoft.Hpc.Scheduler.Properties.JobUnitType.Core))) {
+                // Templates that restrict the unit type and exclude both Core and GPU are skipped
+                // here, before any sub-queue is built for them.
+                if (jobTemplateInfo.unitType.enabled && (!jobTemplateInfo.unitType.valueRange.Contains(Microsoft.Hpc.Scheduler.Properties.JobUnitType.Core)) && (!jobTemplateInfo.unitType.valueRange.Contains(Microsoft.Hpc.Scheduler.Properties.JobUnitType.GPU))) {
                     continue;
                 }
 
@@ -1720,7 +1720,7 @@ namespace DrataTec.HPCConnector {
             string userName = findValue(collection, opts.getJobCustomPropertyLabelLockUserName());
             string lockExpiryMSecsStr = findValue(collection, opts.getJobCustomPropertyLabelLock());
             // A lock counts only while its expiry is now or later. Expired locks read as no lock.
-            if (lockExpiryMSecsStr != null) {
+            if (!String.IsNullOrEmpty(lockExpiryMSecsStr)) {
                 DateTime lockExpiry = UnixTime.unixTimeMsecsToDateTime(long.Parse(lockExpiryMSecsStr)); ;
                 if (lockExpiry >= DateTime.UtcNow) {
                     DataJobLockInfo lockInfo = new DataJobLockInfo();

@@ -162,19 +162,19 @@ namespace DrataTec.HPCConnector
             m_MaxCoresPerNode = maxCoresPerNode;
         }
         /// <summary>
-        /// After this, no node passes the minimum check, because the node test needs
+        /// After this, every node passes the minimum check, because the node test needs
         /// m_MinCoresPerNode &lt;= cores.
         /// </summary>
         public void clearMinCoresPerNode()
         {
-            m_MinCoresPerNode = int.MaxValue;
+            m_MinCoresPerNode = 0;
         }
         /// <summary>
-        /// After this, only nodes that report zero cores pass the maximum check.
+        /// After this, every node passes the maximum check.
         /// </summary>
         public void clearMaxCoresPerNode()
         {
-            m_MaxCoresPerNode = 0;
+            m_MaxCoresPerNode = int.MaxValue;
         }
         public void setMinCores(int minCores)
         {
