@@ -78,6 +78,16 @@ public class DrataTecMeldafenTests : IDisposable
         Assert.Contains("401", Run("-Initialize", "wrong-key").StdErr);
     }
 
+    [Fact]
+    public void TimeStampsAreIsoTextUnderANonGregorianCulture()
+    {
+        var thai = new Dictionary<string, string> { ["LC_ALL"] = "th_TH.UTF-8" };
+        ProgramRunner.Result log = ProgramRunner.Run("DrataTecMeldafen", new[] { "-url", Url, "-Initialize", "wrong-key" }, thai);
+        Assert.StartsWith(DateTime.UtcNow.Year + "-", (string)JsonNode.Parse(log.StdErr.Trim())["ProgressList"][0]["TimeStamp"]);
+        ProgramRunner.Result server = ProgramRunner.Run("DrataTecMeldafen", new string[0], thai, new[] { "{\"Type\":\"HeartBeat\"}", "{\"Type\":\"Disconnect\"}" });
+        Assert.StartsWith(DateTime.UtcNow.Year + "-", (string)JsonNode.Parse(server.StdOut.Trim())["HeartBeatTime"]);
+    }
+
     /// <summary>
     /// The server mode, driven as a client does: one request at a time; progress messages of the
     /// request are collected until its reply.

@@ -43,6 +43,19 @@ public class InterProcessTests
         o.setItemObject("q", inner);
         Assert.Equal(new List<string> { "s", "n", "z", "o", "arr", "p", "q" }, o.allItemKeys());
         Assert.Equal(2, o.getItemObject("q").getItemInt32("a", 0));
+
+        // A JSON null array item reads as the defaults too.
+        var withNull = parse("{\"arr\":[null]}").getItemArray("arr");
+        Assert.Equal("d", withNull.getItemString(0, "d"));
+        Assert.Equal(3, withNull.getItemInt32(0, 3));
+        Assert.False(withNull.isItemObject(0) || withNull.isItemArray(0) || withNull.isItemBool(0));
+    }
+
+    [Fact]
+    public void StorageRootOSInfo_KeysThisSideCannotParseAreLeftOut()
+    {
+        var roots = new StorageRootOSInfo(parse("{\"Linux\":\"/data\",\"Plan9\":\"/n\",\"Haiku\":\"/h\"}"));
+        Assert.Equal(new Dictionary<Utilities.OperatingSystem, string> { [Utilities.OperatingSystem.Linux] = "/data" }, roots.toMap());
     }
 
     [Fact]
@@ -111,5 +124,7 @@ public class InterProcessTests
         var v = new BasicJsonValue();
         v.setInt52(NumHelper.int52Max());
         Assert.Equal(NumHelper.int52Max(), v.getInt52(0));
+        v.setUInt52(10);
+        Assert.Equal(10UL, v.getUInt52(0));
     }
 }

@@ -429,14 +429,16 @@ namespace DrataTec
             }
 
             /// <summary>
-            /// Dictionary.Add throws ArgumentException if two JSON keys parse to equal Platforms.
+            /// JSON keys that parse to equal Platforms give one entry, and a key with no string
+            /// item under the Platform's own text gives none.
             /// </summary>
             public Dictionary<Platform, string> toMap()
             {
                 var ret = new Dictionary<Platform, string>();
                 foreach (var key_ in allMapItemKeys())
                 {
-                    ret.Add(key_, getMapItem(key_).Value);
+                    var item = getMapItem(key_);
+                    if (item) ret[key_] = item.Value;
                 }
                 return ret;
             }
@@ -652,7 +654,7 @@ namespace DrataTec
             /// </summary>
             public DateTime getTimeStamp()
             {
-                return DateTime.Parse(getItemString("TimeStamp", ""), null, System.Globalization.DateTimeStyles.RoundtripKind);
+                return DateTime.Parse(getItemString("TimeStamp", ""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
             }
             /// <summary>
             /// Stored as UTC with millisecond precision, so anything finer is dropped. For example,
@@ -662,7 +664,7 @@ namespace DrataTec
             {
                 // The "Z" in the format is a literal. This is correct only because ToUniversalTime
                 // runs first.
-                setItemString("TimeStamp", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                setItemString("TimeStamp", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
             }
 
             /// <summary>
@@ -790,14 +792,14 @@ namespace DrataTec
             /// </summary>
             public DateTime getSubmitTime()
             {
-                return DateTime.Parse(getItemString("SubmitTime", ""), null, System.Globalization.DateTimeStyles.RoundtripKind);
+                return DateTime.Parse(getItemString("SubmitTime", ""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
             }
             /// <summary>
             /// Normalised to UTC and truncated to milliseconds, the same as the log timestamp.
             /// </summary>
             public void setSubmitTime(DateTime value)
             {
-                setItemString("SubmitTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                setItemString("SubmitTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
             }
 
             /// <summary>
@@ -806,11 +808,11 @@ namespace DrataTec
             /// </summary>
             public DateTime getStartTime()
             {
-                return DateTime.Parse(getItemString("StartTime", ""), null, System.Globalization.DateTimeStyles.RoundtripKind);
+                return DateTime.Parse(getItemString("StartTime", ""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
             }
             public void setStartTime(DateTime value)
             {
-                setItemString("StartTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                setItemString("StartTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
             }
 
             /// <summary>
@@ -819,11 +821,11 @@ namespace DrataTec
             /// </summary>
             public DateTime getEndTime()
             {
-                return DateTime.Parse(getItemString("EndTime", ""), null, System.Globalization.DateTimeStyles.RoundtripKind);
+                return DateTime.Parse(getItemString("EndTime", ""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
             }
             public void setEndTime(DateTime value)
             {
-                setItemString("EndTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                setItemString("EndTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
             }
 
             /// <summary>

@@ -18,8 +18,8 @@ namespace InterProcess
 		// Success: bool
 		public bool getSuccess()
 		{
-			// A missing Success reads as true, unlike the write reply where it defaults to false.
-			return getItemBool("Success", true);
+			// A missing Success reads as false, as in the write reply.
+			return getItemBool("Success", false);
 		}
 
 		public void setSuccess(bool value)

@@ -18,8 +18,8 @@ namespace InterProcess
 		// Success: bool
 		public bool getSuccess()
 		{
-			// A missing Success reads as true.
-			return getItemBool("Success", true);
+			// A missing Success reads as false.
+			return getItemBool("Success", false);
 		}
 
 		public void setSuccess(bool value)

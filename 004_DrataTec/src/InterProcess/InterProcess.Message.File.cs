@@ -387,13 +387,13 @@ public class FileInfo : BasicJsonObject
     public DateTime getModTime()
     {
         // A missing "ModTime" parses an empty string, which makes DateTime.Parse throw.
-        return DateTime.Parse(getItemString("ModTime",""), null, System.Globalization.DateTimeStyles.RoundtripKind);
+        return DateTime.Parse(getItemString("ModTime",""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
     }
     
     public void setModTime(DateTime value)
     {
         // Stored in UTC to whole milliseconds, with a trailing Z.
-        this.setItemString("ModTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+        this.setItemString("ModTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
     }
     
     public UInt64 getSize()

@@ -34,13 +34,13 @@ public class MessageHeartBeat : MessageBase
     {
         // A missing "HeartBeatTime" parses an empty string, which makes DateTime.Parse throw.
         // RoundtripKind returns a Utc DateTime for the trailing Z.
-        return DateTime.Parse(getItemString("HeartBeatTime",""), null, System.Globalization.DateTimeStyles.RoundtripKind);
+        return DateTime.Parse(getItemString("HeartBeatTime",""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
     }
     
     public void setHeartBeatTime(DateTime value)
     {
         // Writes UTC to whole milliseconds, so any finer ticks are lost on a round trip.
-        this.setItemString("HeartBeatTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+        this.setItemString("HeartBeatTime", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
     }
 }
 

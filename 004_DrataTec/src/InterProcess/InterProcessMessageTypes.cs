@@ -839,7 +839,7 @@ namespace InterProcess
 		{
 			// Because of the trailing Z and RoundtripKind, the parsed value comes back with Kind
 			// set to Utc.
-			return System.DateTime.Parse(getItemString("TimeStamp", ""), null, System.Globalization.DateTimeStyles.RoundtripKind);
+			return System.DateTime.Parse(getItemString("TimeStamp", ""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
 		}
 
 		public void setTimeStamp(System.DateTime value)
@@ -847,7 +847,7 @@ namespace InterProcess
 			// The time is stored in UTC with millisecond precision and a trailing Z. Finer ticks
 			// are dropped, so a value read back may differ from the one set by less than a
 			// millisecond.
-			setItemString("TimeStamp", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+			setItemString("TimeStamp", value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		// InterProcess.MessageProgress Progress
@@ -1134,14 +1134,16 @@ namespace InterProcess
 
 		/// <summary>
 		/// Keys come back through the string helper, so entries are matched by their stored string
-		/// form.
+		/// form. Stored keys that parse to the same key give one entry, and keys this side cannot
+		/// parse give none unless "Unknown" itself is stored.
 		/// </summary>
 		public Dictionary<Utilities.OperatingSystem, string> toMap()
 		{
 			Dictionary<Utilities.OperatingSystem, string> result = new Dictionary<Utilities.OperatingSystem, string>();
 			foreach(Utilities.OperatingSystem key in allMapItemKeys())
 			{
-				result.Add(key, getMapItem(key).Value);
+				InterProcess.Types.SimpleOptional<string> item = getMapItem(key);
+				if (item) result[key] = item.Value;
 			}
 			return result;
 		}

@@ -1,7 +1,7 @@
 namespace ServiceDotNet
 {
   /// <summary>
-  /// Bit flags; All is 15, which also sets the unused bit 8.
+  /// Bit flags; All is the three channels together.
   /// </summary>
   enum StdIOChannelFlag : int
   {
@@ -9,6 +9,6 @@ namespace ServiceDotNet
     StdIn = 1,
     StdOut = 2,
     StdErr = 4,
-    All = 15
+    All = StdIn | StdOut | StdErr
   }
 }

@@ -256,16 +256,16 @@ namespace DrataTec.HPCConnector
             return obj;
         }
         /// <summary>
-        /// Dictionary.Add throws on a duplicate key, which happens when several stored keys parse
-        /// to the same CommandId. It uses .Value on getMapItem, so a key whose value is not an
-        /// object fails here.
+        /// Stored keys that parse to the same CommandId give one entry, and a key with no object
+        /// under the CommandId's own text gives none.
         /// </summary>
         public Dictionary<CommandId, DataCommandInfoEx> toMap()
         {
             Dictionary<CommandId, DataCommandInfoEx> map = new Dictionary<CommandId, DataCommandInfoEx>();
             foreach (var k in allMapItemKeys())
             {
-                map.Add(k, getMapItem(k).Value);
+                var item = getMapItem(k);
+                if (item) map[k] = item.Value;
             }
             return map;
         }

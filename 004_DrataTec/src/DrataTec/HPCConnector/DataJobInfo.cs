@@ -65,27 +65,27 @@ namespace DrataTec.HPCConnector {
         /// <summary>
         /// Throws FormatException when SubmitTime is missing.
         /// </summary>
-        public DateTime getSubmitTime() { return DateTime.Parse(getItemString("SubmitTime",String.Empty),null,System.Globalization.DateTimeStyles.RoundtripKind); }
-        public void setSubmitTime(DateTime value) { setItemString("SubmitTime",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ")); }
+        public DateTime getSubmitTime() { return DateTime.Parse(getItemString("SubmitTime",String.Empty),System.Globalization.CultureInfo.InvariantCulture,System.Globalization.DateTimeStyles.RoundtripKind); }
+        public void setSubmitTime(DateTime value) { setItemString("SubmitTime",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture)); }
 
         /// <summary>
         /// Throws FormatException when StartTime is missing.
         /// </summary>
-        public DateTime getStartTime() { return DateTime.Parse(getItemString("StartTime",String.Empty),null,System.Globalization.DateTimeStyles.RoundtripKind); }
-        public void setStartTime(DateTime value) { setItemString("StartTime",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ")); }
+        public DateTime getStartTime() { return DateTime.Parse(getItemString("StartTime",String.Empty),System.Globalization.CultureInfo.InvariantCulture,System.Globalization.DateTimeStyles.RoundtripKind); }
+        public void setStartTime(DateTime value) { setItemString("StartTime",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture)); }
 
         /// <summary>
         /// Throws FormatException when EndTime is missing.
         /// </summary>
-        public DateTime getEndTime() { return DateTime.Parse(getItemString("EndTime",String.Empty),null,System.Globalization.DateTimeStyles.RoundtripKind); }
-        public void setEndTime(DateTime value) { setItemString("EndTime",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ")); }
+        public DateTime getEndTime() { return DateTime.Parse(getItemString("EndTime",String.Empty),System.Globalization.CultureInfo.InvariantCulture,System.Globalization.DateTimeStyles.RoundtripKind); }
+        public void setEndTime(DateTime value) { setItemString("EndTime",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture)); }
 
         public SimpleOptional<DateTime> getHoldUntil() {
-            if (isItemString("HoldUntil")) { return new SimpleOptional<DateTime>(DateTime.Parse(getItemString("HoldUntil",String.Empty),null,System.Globalization.DateTimeStyles.RoundtripKind)); }
+            if (isItemString("HoldUntil")) { return new SimpleOptional<DateTime>(DateTime.Parse(getItemString("HoldUntil",String.Empty),System.Globalization.CultureInfo.InvariantCulture,System.Globalization.DateTimeStyles.RoundtripKind)); }
             return new SimpleOptional<DateTime>();
         }
         public void setHoldUntil(SimpleOptional<DateTime> value) {
-            if (value) { setItemString("HoldUntil",value.Value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ")); return; }
+            if (value) { setItemString("HoldUntil",value.Value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture)); return; }
             removeItem("HoldUntil");
         }
 

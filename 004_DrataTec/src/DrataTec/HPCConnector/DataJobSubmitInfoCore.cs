@@ -209,7 +209,7 @@ namespace DrataTec.HPCConnector
 			if (isItemString("HoldUntil")) {
 				// RoundtripKind keeps the UTC marker written by setHoldUntil, so the value comes
 				// back as UTC; a malformed string throws FormatException from DateTime.Parse.
-				return new SimpleOptional<DateTime>(DateTime.Parse(getItemString("HoldUntil", ""), null, System.Globalization.DateTimeStyles.RoundtripKind));
+				return new SimpleOptional<DateTime>(DateTime.Parse(getItemString("HoldUntil", ""), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind));
 			}
 
 			return new SimpleOptional<DateTime>();
@@ -221,7 +221,7 @@ namespace DrataTec.HPCConnector
 				// Converts to UTC first and writes milliseconds with a trailing Z, e.g.
 				// 14:30:05.250 local at UTC+2 is stored as 12:30:05.250Z; a DateTime of
 				// Unspecified kind is treated as local by ToUniversalTime.
-				setItemString("HoldUntil", value.Value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+				setItemString("HoldUntil", value.Value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture));
 			}
 			else {
 				removeItem("HoldUntil");

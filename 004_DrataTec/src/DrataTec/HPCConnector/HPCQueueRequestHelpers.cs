@@ -498,14 +498,14 @@ namespace DrataTec.HPCConnector {
         /// the empty default makes DateTime.Parse throw FormatException, so callers must only read
         /// this when the lock info carries an expiry.
         /// </summary>
-        public DateTime getLockExpiry() { return DateTime.Parse(getItemString("LockExpiry",String.Empty),null,System.Globalization.DateTimeStyles.RoundtripKind); }
+        public DateTime getLockExpiry() { return DateTime.Parse(getItemString("LockExpiry",String.Empty),System.Globalization.CultureInfo.InvariantCulture,System.Globalization.DateTimeStyles.RoundtripKind); }
         /// <summary>
         /// Converts to UTC before formatting, and the trailing literal "Z" is only correct because
         /// of that conversion. Precision is cut to milliseconds, so 10:15:30.1234567 local is
         /// stored as its UTC time with ".123Z" and a round trip does not return an equal DateTime.
         /// A value of Kind Unspecified is treated as local by ToUniversalTime.
         /// </summary>
-        public void setLockExpiry(DateTime value) { setItemString("LockExpiry",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ")); }
+        public void setLockExpiry(DateTime value) { setItemString("LockExpiry",value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture)); }
     }
     
     public class QueueJobLockInfoRequestData : MessageCommandRequestData {

@@ -59,7 +59,7 @@ namespace InterProcess.Types
 
         public bool isObject()
         {
-            return m_Value.GetValueKind() == JsonValueKind.Object;
+            return m_Value?.GetValueKind() == JsonValueKind.Object;
         }
         public BasicJsonObject getObject()
         {
@@ -73,7 +73,7 @@ namespace InterProcess.Types
 
         public bool isArray()
         {
-            return m_Value.GetValueKind() == JsonValueKind.Array;
+            return m_Value?.GetValueKind() == JsonValueKind.Array;
         }
 
         public BasicJsonArray getArray()
@@ -90,7 +90,7 @@ namespace InterProcess.Types
 
         public bool isString()
         {
-            return m_Value.GetValueKind() == JsonValueKind.String;
+            return m_Value?.GetValueKind() == JsonValueKind.String;
         }
 
         public string getString(string defaultValue = "")
@@ -108,7 +108,7 @@ namespace InterProcess.Types
         }
         public bool isDouble()
         {
-            return m_Value.GetValueKind() == JsonValueKind.Number;
+            return m_Value?.GetValueKind() == JsonValueKind.Number;
         }
 
         public double getDouble(double defaultValue = 0)
@@ -127,7 +127,7 @@ namespace InterProcess.Types
 
         public bool isBool()
         {
-            return m_Value.GetValueKind() == JsonValueKind.True || m_Value.GetValueKind() == JsonValueKind.False;
+            return m_Value?.GetValueKind() == JsonValueKind.True || m_Value?.GetValueKind() == JsonValueKind.False;
         }
 
         public bool getBool(bool defaultValue = false)
