@@ -261,17 +261,23 @@ namespace Meldafen.Services
             var storageBackend = _storageBackends[storage];
 
             // Adds a 22-character key and draws again while the name exists. Each candidate is
-            // registered with the backend only while it is checked.
+            // registered with the backend only while it is checked, also when the check fails.
             var retval = pathInStorage + "-" + UniqueKeyGenerator.GetUniqueKey(22);
             storageBackend.AddRequestedFile(storage, retval);
 
-            while (await storageBackend.ExistsAsync(storage, retval, ct))
+            try
+            {
+                while (await storageBackend.ExistsAsync(storage, retval, ct))
+                {
+                    storageBackend.RemoveRequestedFile(storage, retval);
+                    retval = pathInStorage + "-" + UniqueKeyGenerator.GetUniqueKey(22);
+                    storageBackend.AddRequestedFile(storage, retval);
+                }
+            }
+            finally
             {
                 storageBackend.RemoveRequestedFile(storage, retval);
-                retval = pathInStorage + "-" + UniqueKeyGenerator.GetUniqueKey(22);
-                storageBackend.AddRequestedFile(storage, retval);
             }
-            storageBackend.RemoveRequestedFile(storage, retval);
 
             return retval;
         }
@@ -291,7 +297,15 @@ namespace Meldafen.Services
             using (var encrypted = mmf.CreateViewStream(part.Start, part.Size, MemoryMappedFileAccess.Read))
             {
                 var rollbackMovingAverage = new PartProgress(reporter.AddBytesProcessed);
-                blockResult = await fileBackend.UploadFilePart(state.RemoteObject, state.UploadId, part, encrypted, ct, rollbackMovingAverage.AddBytesProcessed);
+                try
+                {
+                    blockResult = await fileBackend.UploadFilePart(state.RemoteObject, state.UploadId, part, encrypted, ct, rollbackMovingAverage.AddBytesProcessed);
+                }
+                catch (Exception)
+                {
+                    rollbackMovingAverage.Rollback();
+                    throw;
+                }
             }
 
             part.IsUploaded = true;
