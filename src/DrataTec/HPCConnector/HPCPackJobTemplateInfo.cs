@@ -75,12 +75,12 @@ namespace DrataTec.HPCConnector
     /// list, valueRange holds the entries that may be chosen, and required holds the entries that
     /// must appear.
     /// </summary>
-    class HPCPackJobTemplateInfoVariableMuliList<T> : HPCPackJobTemplateInfoVariableDefault<List<T>>
+    class HPCPackJobTemplateInfoVariableMultiList<T> : HPCPackJobTemplateInfoVariableDefault<List<T>>
     {
         private List<T> m_ValueList = new List<T>();
         private List<T> m_RequiredList = new List<T>();
 
-        public HPCPackJobTemplateInfoVariableMuliList(List<T> valueList,List<T> requiredList, List<T> defaultValue, bool enabled = true)
+        public HPCPackJobTemplateInfoVariableMultiList(List<T> valueList,List<T> requiredList, List<T> defaultValue, bool enabled = true)
             : base(defaultValue, enabled)
         {
             m_ValueList = valueList;
@@ -301,7 +301,7 @@ namespace DrataTec.HPCConnector
         /// Default, ValueRange and RequiredValues are each split on commas into separate lists. Any
         /// attribute left out keeps its empty initial list.
         /// </summary>
-        static private void parseJobTemplateXMultiValueList(HPCPackJobTemplateInfoVariableMuliList<string> target, XmlReader xmlReader)
+        static private void parseJobTemplateXMultiValueList(HPCPackJobTemplateInfoVariableMultiList<string> target, XmlReader xmlReader)
         {
             target.enabled = true;
 
@@ -505,16 +505,16 @@ namespace DrataTec.HPCConnector
         public HPCPackJobTemplateInfoVariableList<string> project = new HPCPackJobTemplateInfoVariableList<string>(
             new List<string>(),"");
 
-        public HPCPackJobTemplateInfoVariableMuliList<string> requestedNodes = new HPCPackJobTemplateInfoVariableMuliList<string>(
+        public HPCPackJobTemplateInfoVariableMultiList<string> requestedNodes = new HPCPackJobTemplateInfoVariableMultiList<string>(
             new List<string>(), new List<string>(), new List<string>(), false);
 
-        public HPCPackJobTemplateInfoVariableMuliList<string> nodeGroups = new HPCPackJobTemplateInfoVariableMuliList<string>(
+        public HPCPackJobTemplateInfoVariableMultiList<string> nodeGroups = new HPCPackJobTemplateInfoVariableMultiList<string>(
             new List<string>(), new List<string>(), new List<string>(), false);
 
-        public HPCPackJobTemplateInfoVariableMuliList<string> activationFilters = new HPCPackJobTemplateInfoVariableMuliList<string>(
+        public HPCPackJobTemplateInfoVariableMultiList<string> activationFilters = new HPCPackJobTemplateInfoVariableMultiList<string>(
             new List<string>(), new List<string>(), new List<string>(), false);
 
-        public HPCPackJobTemplateInfoVariableMuliList<string> submissionFilters = new HPCPackJobTemplateInfoVariableMuliList<string>(
+        public HPCPackJobTemplateInfoVariableMultiList<string> submissionFilters = new HPCPackJobTemplateInfoVariableMultiList<string>(
             new List<string>(), new List<string>(), new List<string>(), false);
 
         /// <summary>
