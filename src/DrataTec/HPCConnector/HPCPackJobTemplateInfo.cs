@@ -301,7 +301,7 @@ namespace DrataTec.HPCConnector
         /// Default, ValueRange and RequiredValues are each split on commas into separate lists. Any
         /// attribute left out keeps its empty initial list.
         /// </summary>
-        static private void parseJobTemplateXMultiValueList(HPCPackJobTemplateInfoVariableMultiList<string> target, XmlReader xmlReader)
+        static private void parseJobTemplateXMLMultiValueList(HPCPackJobTemplateInfoVariableMultiList<string> target, XmlReader xmlReader)
         {
             target.enabled = true;
 
@@ -355,9 +355,9 @@ namespace DrataTec.HPCConnector
                         case "TemplateItem":
                             // A TemplateItem without PropertyName gives null, which matches no
                             // case and is ignored.
-                            string propertyName_atrrib = xmlReader.GetAttribute("PropertyName");
+                            string propertyName_attrib = xmlReader.GetAttribute("PropertyName");
 
-                            switch (propertyName_atrrib)
+                            switch (propertyName_attrib)
                             {
                                 case "UnitType":
                                     parseJobTemplateXMLEnum(ret_JobTemplateInfo.unitType, xmlReader);
@@ -368,11 +368,11 @@ namespace DrataTec.HPCConnector
                                     break;
 
                                 case "NodeGroups":
-                                    parseJobTemplateXMultiValueList(ret_JobTemplateInfo.nodeGroups, xmlReader);
+                                    parseJobTemplateXMLMultiValueList(ret_JobTemplateInfo.nodeGroups, xmlReader);
                                     break;
 
                                 case "RequestedNodes":
-                                    parseJobTemplateXMultiValueList(ret_JobTemplateInfo.requestedNodes, xmlReader);
+                                    parseJobTemplateXMLMultiValueList(ret_JobTemplateInfo.requestedNodes, xmlReader);
                                     break;
 
                                 case "NodeGroupOp":
@@ -380,11 +380,11 @@ namespace DrataTec.HPCConnector
                                     break;
 
                                 case "ActivationFilters":
-                                    parseJobTemplateXMultiValueList(ret_JobTemplateInfo.activationFilters, xmlReader);
+                                    parseJobTemplateXMLMultiValueList(ret_JobTemplateInfo.activationFilters, xmlReader);
                                     break;
 
                                 case "SubmissionFilters":
-                                    parseJobTemplateXMultiValueList(ret_JobTemplateInfo.submissionFilters, xmlReader);
+                                    parseJobTemplateXMLMultiValueList(ret_JobTemplateInfo.submissionFilters, xmlReader);
                                     break;
 
                                 // MinMemory and MaxMemory fill the per-node memory settings, which
