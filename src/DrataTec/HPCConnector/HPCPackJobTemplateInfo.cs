@@ -483,7 +483,7 @@ namespace DrataTec.HPCConnector
         /// <summary>
         /// Runtime starts disabled with the widest Int32 range, and the default equals the maximum.
         /// </summary>
-        public HPCPackJobTemplateInfoVariableRange<Int32> runtime = new HPCPackJobTemplateInfoVariableRange<Int32>(0, 2147483647, 2147483647,false);
+        public HPCPackJobTemplateInfoVariableRange<Int32> runtime = new HPCPackJobTemplateInfoVariableRange<Int32>(0, Int32.MaxValue, Int32.MaxValue,false);
 
         /// <summary>
         /// Unit type allows all four kinds and defaults to Core. It takes the constructor's default
