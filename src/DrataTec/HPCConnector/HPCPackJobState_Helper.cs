@@ -15,7 +15,7 @@ namespace DrataTec.HPCConnector
         /// <summary>
         /// True only for a successful finish; Failed and Canceled are handled by the failed check.
         /// </summary>
-        public static bool isJobFinishedSuccesfull(HpcJobState jobState)
+        public static bool isJobFinishedSuccessful(HpcJobState jobState)
         {
             return jobState == HpcJobState.Finished;
         }
@@ -32,10 +32,10 @@ namespace DrataTec.HPCConnector
         /// </summary>
         public static bool isJobFinished(HpcJobState jobState)
         {
-            return isJobFailedFinished(jobState) || isJobFinishedSuccesfull(jobState);
+            return isJobFailedFinished(jobState) || isJobFinishedSuccessful(jobState);
         }
 
-        public static bool isTaskFinishedSuccesfull(TaskState hpcTaskState)
+        public static bool isTaskFinishedSuccessful(TaskState hpcTaskState)
         {
             return hpcTaskState == TaskState.Finished;
         }
@@ -48,7 +48,7 @@ namespace DrataTec.HPCConnector
         /// </summary>
         public static bool isTaskFinished(TaskState hpcTaskState)
         {
-            return isTaskFailedFinished(hpcTaskState) || isTaskFinishedSuccesfull(hpcTaskState);
+            return isTaskFailedFinished(hpcTaskState) || isTaskFinishedSuccessful(hpcTaskState);
         }
 
         public static bool isJobConfiguring(HpcJobState jobState)
