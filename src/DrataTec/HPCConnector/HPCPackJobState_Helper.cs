@@ -62,9 +62,9 @@ namespace DrataTec.HPCConnector
         {
             return (jobState == HpcJobState.Configuring);
         }
-        public static bool isTaskStarting(TaskState jobState)
+        public static bool isTaskStarting(TaskState taskState)
         {
-            return (jobState == TaskState.Configuring);
+            return (taskState == TaskState.Configuring);
         }
         public static bool isJobSubmitted(HpcJobState jobState)
         {
@@ -91,20 +91,20 @@ namespace DrataTec.HPCConnector
             return jobState == HpcJobState.Configuring || jobState == HpcJobState.Submitted || jobState == HpcJobState.Validating || jobState == HpcJobState.ExternalValidation || jobState == HpcJobState.Queued;
         }
 
-        public static bool isTaskSubmitted(TaskState jobState)
+        public static bool isTaskSubmitted(TaskState taskState)
         {
-            return jobState == TaskState.Submitted;
+            return taskState == TaskState.Submitted;
         }
-        public static bool isTaskQueued(TaskState jobState)
+        public static bool isTaskQueued(TaskState taskState)
         {
-            return jobState == TaskState.Queued;
+            return taskState == TaskState.Queued;
         }
         /// <summary>
         /// Dispatching counts as started for tasks, and toJobState maps it to Running as well.
         /// </summary>
-        public static bool isTaskStarted(TaskState jobState)
+        public static bool isTaskStarted(TaskState taskState)
         {
-            return (jobState == TaskState.Dispatching || jobState == TaskState.Running);
+            return (taskState == TaskState.Dispatching || taskState == TaskState.Running);
         }
 
         /// <summary>
