@@ -1006,7 +1006,7 @@ namespace DrataTec.HPCConnector {
                 try {
                     job.Refresh();
                     string jobName = job.Name;
-                    SolveAppAndVersion sv = extractSolveAppliationIdAndVersionFromJobName(jobName);
+                    SolveAppAndVersion sv = extractSolveApplicationIdAndVersionFromJobName(jobName);
                     // Jobs created by a newer client version than the caller are hidden from this
                     // session, which then treats them as removed.
                     if (sv.version > clientInfo.getApplication().getVersion()) {
@@ -1169,9 +1169,9 @@ namespace DrataTec.HPCConnector {
             }
         }
 
-        public async Task<QueueSpecialReplyDataSpecialData> queueSpecial(string speciallCommandId, QueueSpecialRequestDataSpecialData data, ClientInfo clientInfo, ToolProgress progress)
+        public async Task<QueueSpecialReplyDataSpecialData> queueSpecial(string specialCommandId, QueueSpecialRequestDataSpecialData data, ClientInfo clientInfo, ToolProgress progress)
         {
-             HPCPackSpecialCommandId scmd = HPCPackSpecialCommandId_Helper.fromString(speciallCommandId);
+             HPCPackSpecialCommandId scmd = HPCPackSpecialCommandId_Helper.fromString(specialCommandId);
             switch(scmd) {
                 case HPCPackSpecialCommandId.ClearCredentials:
                 {
@@ -1193,7 +1193,7 @@ namespace DrataTec.HPCConnector {
                         return new QueueSpecialReplyDataSpecialData();
                     });
                 }
-                default: throw new Exception("Unsupported special command id - " + speciallCommandId);
+                default: throw new Exception("Unsupported special command id - " + specialCommandId);
             }
         }
 
@@ -1641,7 +1641,7 @@ namespace DrataTec.HPCConnector {
             string modelFileName = Path.GetFileNameWithoutExtension(originalFilename);
 
             // The name format is "<app>-<major.minor> : <model> / <version>".
-            // extractSolveAppliationIdAndVersionFromJobName splits on " : " and the last '-' of
+            // extractSolveApplicationIdAndVersionFromJobName splits on " : " and the last '-' of
             // that format, so the two must change together. For example, "Solver-2023.2 : pump /
             // v1" gives application "Solver" and version 2023.2.
             return applicationId + "-" + version.toVersion(2).toString('.') + " : " + modelFileName + " / " + versionName;
@@ -1777,7 +1777,7 @@ namespace DrataTec.HPCConnector {
             public ApplicationVersion version;
         }
 
-        private SolveAppAndVersion extractSolveAppliationIdAndVersionFromJobName(string jobName)
+        private SolveAppAndVersion extractSolveApplicationIdAndVersionFromJobName(string jobName)
         {
             SolveAppAndVersion solveAppAndVersion = new SolveAppAndVersion();
             // Without " : " or a '-', the fields stay at their defaults.
