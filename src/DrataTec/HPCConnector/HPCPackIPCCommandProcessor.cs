@@ -40,10 +40,10 @@ namespace DrataTec.HPCConnector {
             // dispatch.
             if (subSystem != IPCSubSystemType.HPCPack) throw new Exception("Invalid subsytem");
 
-            CommandId i = CommandId_Helper.fromString(commandId, CommandId.Unknown);
-            if (i == CommandId.Unknown) throw new Exception("Unsupported CommandId - " + commandId);
+            CommandId parsedCommandId = CommandId_Helper.fromString(commandId, CommandId.Unknown);
+            if (parsedCommandId == CommandId.Unknown) throw new Exception("Unsupported CommandId - " + commandId);
 
-            return await invokeHPCPackCommandAsync(i, new HPCPackDataRequest(commandData), clientInfo, progress);
+            return await invokeHPCPackCommandAsync(parsedCommandId, new HPCPackDataRequest(commandData), clientInfo, progress);
 
         }
 
@@ -272,8 +272,8 @@ namespace DrataTec.HPCConnector {
             foreach(INameValue v in m_Scheduler.EnvironmentVariables) environmentVariables.Add(v.Name, v.Value);
             m_ClusterInfo.setEnvironmentVariables(environmentVariables);
 
-            String str;
-            if(environmentVariables.TryGetValue("CCP_CLUSTER_NAME" , out str)) m_ClusterInfo.setClusterName(str);
+            String clusterName;
+            if(environmentVariables.TryGetValue("CCP_CLUSTER_NAME" , out clusterName)) m_ClusterInfo.setClusterName(clusterName);
 
             m_ClusterInfo.setUserName(getUserName());
 
@@ -1328,9 +1328,9 @@ namespace DrataTec.HPCConnector {
                     jobInfo.tasks.Add(t);
                 }
 
-                string str = findValue(job.EnvironmentVariables, "FF_6SIGMAMETADATAFILEID");
-                if (str != null) {
-                    jobInfo.metaDataFileId = str;
+                string metaDataFileId = findValue(job.EnvironmentVariables, "FF_6SIGMAMETADATAFILEID");
+                if (metaDataFileId != null) {
+                    jobInfo.metaDataFileId = metaDataFileId;
                 } else {
                     addRemovedJob(jobId);
                     return null;
@@ -1618,12 +1618,12 @@ namespace DrataTec.HPCConnector {
                 job.ClearHold();
             }
 
-            SimpleOptional<long> l = submitInfo.getRunTimeLimit();
-            if (l) {
+            SimpleOptional<long> runTimeLimit = submitInfo.getRunTimeLimit();
+            if (runTimeLimit) {
                 // The runtime is clamped into 0..Int32.MaxValue. With no limit requested, an
                 // existing limit is set to Int32.MaxValue, the same value the template treats as
                 // unlimited.
-                job.Runtime = (int)Math.Min(Math.Max(l.Value, 0), Int32.MaxValue);
+                job.Runtime = (int)Math.Min(Math.Max(runTimeLimit.Value, 0), Int32.MaxValue);
             } else {
                 if (job.HasRuntime) {
                     job.Runtime = Int32.MaxValue;
