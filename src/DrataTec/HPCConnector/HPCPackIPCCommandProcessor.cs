@@ -1055,7 +1055,7 @@ namespace DrataTec.HPCConnector {
                     if (job.HoldUntil != DateTime.MinValue) dataJobInfo.setHoldUntil(new SimpleOptional<DateTime>(job.HoldUntil.ToUniversalTime()));
                     
                     if (job.HasRuntime) {
-                        dataJobInfo.setRunTimeLimit(new SimpleOptional<long>((long)job.Runtime));
+                        dataJobInfo.setRunTimeLimit(new SimpleOptional<long>(job.Runtime));
                     } else {
                         dataJobInfo.setRunTimeLimit(new SimpleOptional<long>());
                     }
@@ -1721,7 +1721,7 @@ namespace DrataTec.HPCConnector {
             string lockExpiryMSecsStr = findValue(collection, opts.getJobCustomPropertyLabelLock());
             // A lock counts only while its expiry is now or later. Expired locks read as no lock.
             if (!String.IsNullOrEmpty(lockExpiryMSecsStr)) {
-                DateTime lockExpiry = UnixTime.unixTimeMsecsToDateTime(long.Parse(lockExpiryMSecsStr)); ;
+                DateTime lockExpiry = UnixTime.unixTimeMsecsToDateTime(long.Parse(lockExpiryMSecsStr));
                 if (lockExpiry >= DateTime.UtcNow) {
                     DataJobLockInfo lockInfo = new DataJobLockInfo();
                     DataJobLockUserInfo userInfo = new DataJobLockUserInfo();
