@@ -37,10 +37,10 @@ namespace DrataTecMeldafen
 				{
 					// Any other dash argument is a command: the argument after it is the API key,
 					// followed by that command's own arguments.
-					String comandIdString = args[i].Substring(1);
+					String commandIdString = args[i].Substring(1);
 					// An unknown name becomes Undefined and reaches the default case only after
 					// Initialize has run with the key.
-					MeldafenCommandId commandId = MeldafenCommandId_Helper.fromString(comandIdString, MeldafenCommandId.Undefined);
+					MeldafenCommandId commandId = MeldafenCommandId_Helper.fromString(commandIdString, MeldafenCommandId.Undefined);
 					String apiKey = args[++i];
 
 					MeldafenIPCCommandProcessor processor = new MeldafenIPCCommandProcessor(url);
@@ -143,7 +143,7 @@ namespace DrataTecMeldafen
 								break;
 
 							default:
-								throw new Exception("Unknown command: " + comandIdString);
+								throw new Exception("Unknown command: " + commandIdString);
 						}
 
 						// The reply is printed as one JSON line on stdout for the calling program
