@@ -225,7 +225,7 @@ namespace Meldafen.Services
 
             // If the lookup fails, Result throws inside the continuation, and the returned task
             // faults with it.
-            return _client.GetRemoteObjectAsync(fileId, ct).ContinueWith(userInfo => CanDownload(userInfo.Result), ct);
+            return _client.GetRemoteObjectAsync(fileId, ct).ContinueWith(objTask => CanDownload(objTask.Result), ct);
         }
 
         public bool CanDownload(RemoteObject obj)
@@ -296,14 +296,14 @@ namespace Meldafen.Services
             object blockResult = null;
             using (var encrypted = mmf.CreateViewStream(part.Start, part.Size, MemoryMappedFileAccess.Read))
             {
-                var rollbackMovingAverage = new PartProgress(reporter.AddBytesProcessed);
+                var partProgress = new PartProgress(reporter.AddBytesProcessed);
                 try
                 {
-                    blockResult = await fileBackend.UploadFilePart(state.RemoteObject, state.UploadId, part, encrypted, ct, rollbackMovingAverage.AddBytesProcessed);
+                    blockResult = await fileBackend.UploadFilePart(state.RemoteObject, state.UploadId, part, encrypted, ct, partProgress.AddBytesProcessed);
                 }
                 catch (Exception)
                 {
-                    rollbackMovingAverage.Rollback();
+                    partProgress.Rollback();
                     throw;
                 }
             }
@@ -432,14 +432,14 @@ namespace Meldafen.Services
                 {
                     // PartProgress lets a failed attempt take back the bytes it reported, so
                     // retries do not count twice.
-                    var rollbackMovingAverage = new PartProgress(reporter.AddBytesProcessed);
+                    var partProgress = new PartProgress(reporter.AddBytesProcessed);
                     try
                     {
-                        await encrypted.CopyToAsync(output, ct, rollbackMovingAverage.AddBytesProcessed);
+                        await encrypted.CopyToAsync(output, ct, partProgress.AddBytesProcessed);
                     }
                     catch (Exception)
                     {
-                        rollbackMovingAverage.Rollback();
+                        partProgress.Rollback();
                         throw;
                     }
                 }
@@ -476,14 +476,14 @@ namespace Meldafen.Services
                 using (var decryptStream = new CryptoStream(encrypted, decryptor, CryptoStreamMode.Read))
                 using (var output = mmf.CreateViewStream(part.Start, part.Size, MemoryMappedFileAccess.Write))
                 {
-                    var rollbackMovingAverages = new PartProgress(reporter.AddBytesProcessed);
+                    var partProgress = new PartProgress(reporter.AddBytesProcessed);
                     try
                     {
-                        await decryptStream.CopyToAsync(output, ct, rollbackMovingAverages.AddBytesProcessed);
+                        await decryptStream.CopyToAsync(output, ct, partProgress.AddBytesProcessed);
                     }
                     catch (Exception)
                     {
-                        rollbackMovingAverages.Rollback();
+                        partProgress.Rollback();
                         logger.Warn("A decryption error occurred. Part {0} will need to be redownloaded.", part.Number);
                         // A failed decrypt leaves the range half overwritten. Clearing
                         // IsDownloaded makes a retry or resume fetch the ciphertext again.
@@ -520,8 +520,8 @@ namespace Meldafen.Services
                 // Needed for "live" backends
                 var fileBackend = _storageBackends[upload.RemoteObject.Storage];
                 // With DisableTransfer the id stays empty, and no init or complete call is made.
-                var fileId = DisableTransfer ? string.Empty : await fileBackend.InitUploadfile(upload.RemoteObject, upload.RemoteObject.Storage, string.Empty, ct, upload.MetaData);
-                upload.UploadId = fileId;
+                var uploadId = DisableTransfer ? string.Empty : await fileBackend.InitUploadfile(upload.RemoteObject, upload.RemoteObject.Storage, string.Empty, ct, upload.MetaData);
+                upload.UploadId = uploadId;
 
                 var parts = new List<object>();
                 try
@@ -571,14 +571,14 @@ namespace Meldafen.Services
                 catch (Exception)
                 {
                     // Check for problems such as lack of space in upload folder and abort if necessary
-                    await fileBackend.AbortUpload(upload.RemoteObject, fileId, ct);
+                    await fileBackend.AbortUpload(upload.RemoteObject, uploadId, ct);
                     throw;
                 }
 
                 // Success! Mark upload as complete
                 if (!DisableTransfer)
                 {
-                    await fileBackend.CompleteUpload(upload.RemoteObject, fileId, parts, ct);
+                    await fileBackend.CompleteUpload(upload.RemoteObject, uploadId, parts, ct);
                 } 
 
                 return upload.RemoteObject;
@@ -668,14 +668,14 @@ namespace Meldafen.Services
                 using (var encryptStream = new CryptoStream(decrypted, encryptor, CryptoStreamMode.Read))
                 using (var encrypted = mmf.CreateViewStream(part.Start, part.Size, MemoryMappedFileAccess.Write))
                 {
-                    var rollbackMovingAverage = new PartProgress(reporter.AddBytesProcessed);
+                    var partProgress = new PartProgress(reporter.AddBytesProcessed);
                     try
                     {
-                        await encryptStream.CopyToAsync(encrypted, ct, rollbackMovingAverage.AddBytesProcessed);
+                        await encryptStream.CopyToAsync(encrypted, ct, partProgress.AddBytesProcessed);
                     }
                     catch (Exception)
                     {
-                        rollbackMovingAverage.Rollback();
+                        partProgress.Rollback();
                         logger.Warn("A encription error occurred. ", part.Number);
                         // Clearing IsUploaded makes sure a half-encrypted part is never treated as
                         // sent.
