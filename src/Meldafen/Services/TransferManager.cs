@@ -25,7 +25,7 @@ namespace Meldafen.Services
         private readonly IStorageBackendCache _storageBackends;
         private AsyncSemaphore _transferThrottle;
         private AsyncSemaphore _cpuThrottle;
-        private AsyncSemaphore _cpuThrottle2;
+        private AsyncSemaphore _encryptionThrottle;
         private IPlatformClient _client;
 
         public TransferManager(IPlatformClient platformClient, int transferConcurrency, int cryptoConcurrency)
@@ -41,7 +41,7 @@ namespace Meldafen.Services
             _transferThrottle = new AsyncSemaphore(transferConcurrency);
             _cpuThrottle = new AsyncSemaphore(cryptoConcurrency);
             // A single slot serializes encryption. Part IVs depend on it, see EncryptPartAsync.
-            _cpuThrottle2 = new AsyncSemaphore(1);
+            _encryptionThrottle = new AsyncSemaphore(1);
             DisableEncryption = false;
             DisableTransfer = false;
             _client = null;
@@ -534,7 +534,7 @@ namespace Meldafen.Services
                         using (var unencrypted = mmf.CreateViewStream(0, input.Length, MemoryMappedFileAccess.Write))
                             await input.CopyToAsync(unencrypted);
 
-                        // Tasks for encrypting and uploading parts (parts will be staggered due to _cpuThrottle2 semaphore)
+                        // Tasks for encrypting and uploading parts (parts will be staggered due to _encryptionThrottle semaphore)
                         var tasks = new List<Task<object>>();
                         Exception exception = null;
                         try
@@ -591,7 +591,7 @@ namespace Meldafen.Services
 
             try
             {
-                await _cpuThrottle2.WaitAsync(ct);
+                await _encryptionThrottle.WaitAsync(ct);
                 try
                 {
                     if (!DisableEncryption)
@@ -603,7 +603,7 @@ namespace Meldafen.Services
                 }
                 finally
                 {
-                    _cpuThrottle2.Release();
+                    _encryptionThrottle.Release();
                 }
 
                 if (!DisableTransfer)
@@ -635,7 +635,7 @@ namespace Meldafen.Services
                 part.InitializationVector = state.GetInitializationVector(0);
 
             // The IV is read from the map, so the previous part must be fully encrypted first. The
-            // single-slot _cpuThrottle2 runs encryption one part at a time, in the order the tasks
+            // single-slot _encryptionThrottle runs encryption one part at a time, in the order the tasks
             // acquire it.
             var takeIVfromPreviousBlock = part.InitializationVector == null && !part.IsFirst;
             var seekBack = takeIVfromPreviousBlock ? part.Start - state.BlockSize : part.Start;
