@@ -113,7 +113,7 @@ namespace Meldafen.Services
         /// Nothing is sent yet: the id names the upload's blocks, and the metadata waits for the
         /// commit.
         /// </summary>
-        public Task<object> InitUploadfile(RemoteObject obj, Storage storage, string pathInStorage, CancellationToken token, BlobMetadata metaData = default(BlobMetadata))
+        public Task<object> InitUploadFile(RemoteObject obj, Storage storage, string pathInStorage, CancellationToken token, BlobMetadata metaData = default(BlobMetadata))
         {
             var uploadId = Guid.NewGuid().ToString("N");
             _uploads[uploadId] = metaData;

@@ -16,7 +16,7 @@ namespace Meldafen.Services
         /// <summary>
         /// Get list of analysis versions
         /// </summary>
-        Task<Page<Analysis>> GetAnalysisesAsync(CancellationToken token);
+        Task<Page<Analysis>> GetAnalysesAsync(CancellationToken token);
 
         /// <summary>
         /// Get UserInfo

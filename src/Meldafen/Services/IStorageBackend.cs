@@ -42,7 +42,7 @@ namespace Meldafen.Services
         /// The returned upload id is opaque and must be passed unchanged to every UploadFilePart,
         /// CompleteUpload and AbortUpload call for the same upload.
         /// </summary>
-        Task<object> InitUploadfile(RemoteObject obj, Storage storage, string pathInStorage, CancellationToken token, BlobMetadata metaData = default(BlobMetadata));
+        Task<object> InitUploadFile(RemoteObject obj, Storage storage, string pathInStorage, CancellationToken token, BlobMetadata metaData = default(BlobMetadata));
         /// <summary>
         /// Tags are the values returned by UploadFilePart, collected in part order, and completion
         /// needs all of them.

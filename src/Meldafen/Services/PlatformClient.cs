@@ -24,7 +24,7 @@ namespace Meldafen.Services
             _http.DefaultRequestHeaders.Add("X-Api-Key", apiKey);
         }
 
-        public Task<Page<Analysis>> GetAnalysisesAsync(CancellationToken token)
+        public Task<Page<Analysis>> GetAnalysesAsync(CancellationToken token)
         {
             return SendAsync<Page<Analysis>>(HttpMethod.Get, "api/analyses", null, token);
         }

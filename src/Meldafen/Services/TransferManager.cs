@@ -520,7 +520,7 @@ namespace Meldafen.Services
                 // Needed for "live" backends
                 var fileBackend = _storageBackends[upload.RemoteObject.Storage];
                 // With DisableTransfer the id stays empty, and no init or complete call is made.
-                var uploadId = DisableTransfer ? string.Empty : await fileBackend.InitUploadfile(upload.RemoteObject, upload.RemoteObject.Storage, string.Empty, ct, upload.MetaData);
+                var uploadId = DisableTransfer ? string.Empty : await fileBackend.InitUploadFile(upload.RemoteObject, upload.RemoteObject.Storage, string.Empty, ct, upload.MetaData);
                 upload.UploadId = uploadId;
 
                 var parts = new List<object>();
