@@ -424,8 +424,7 @@ namespace Meldafen.Services
             {
                 if (takeIVfromPreviousBlock)
                 {
-                    var iv = await encrypted.ReadBytesAsync(state.BlockSize, ct);
-                    part.InitializationVector = iv;
+                    part.InitializationVector = await encrypted.ReadBytesAsync(state.BlockSize, ct);
                 }
 
                 using (var output = mmf.CreateViewStream(part.Start, part.Size))
@@ -654,8 +653,7 @@ namespace Meldafen.Services
                 {
                     using (var encrypted = mmf.CreateViewStream(seekBack, state.BlockSize, MemoryMappedFileAccess.Read))
                     {
-                        var iv = await encrypted.ReadBytesAsync(state.BlockSize, ct);
-                        part.InitializationVector = iv;
+                        part.InitializationVector = await encrypted.ReadBytesAsync(state.BlockSize, ct);
                     }
                 }
 
