@@ -111,7 +111,7 @@ public class FileType_Helper
             o.Add(flagToString(FileType.SymbolicLinkDirectory));
         }
         // An empty list joins to an empty string.
-        return "" + (String.Join((string)(","), o));
+        return String.Join(",", o);
     }
     
     /// <summary>
@@ -286,7 +286,7 @@ public class FilePermissions_Helper
         {
             o.Add(flagToString(FilePermissions.UserRead));
         }
-        return "" + (String.Join((string)(","), o));
+        return String.Join(",", o);
     }
     
     /// <summary>

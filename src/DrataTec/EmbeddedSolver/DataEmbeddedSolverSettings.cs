@@ -60,7 +60,7 @@ namespace DrataTec.EmbeddedSolver
         /// </summary>
         public static new DataEmbeddedSolverSettingsFileVersion fromString(string str, char sep = '.')
         {
-            return new DataEmbeddedSolverSettingsFileVersion((BasicVersion)BasicVersion.fromString(str, sep));
+            return new DataEmbeddedSolverSettingsFileVersion(BasicVersion.fromString(str, sep));
         }
     }
 

@@ -114,7 +114,7 @@ public class FilterCommandInfo : BasicJsonObject {
     public void setStdErr(SimpleOptional<string> value) {
         // An empty optional removes the key instead of writing "", so readers can tell unset from
         // empty.
-        if ((bool)value) {
+        if (value) {
             setItemString("stderr", value.Value);
         } else {
             removeItem("stderr");
@@ -130,7 +130,7 @@ public class FilterCommandInfo : BasicJsonObject {
     }
 
     public void setStdOut(SimpleOptional<string> value) {
-        if ((bool)value) {
+        if (value) {
             setItemString("stdout", value.Value);
         } else {
             removeItem("stdout");
@@ -146,7 +146,7 @@ public class FilterCommandInfo : BasicJsonObject {
     }
 
     public void setStdIn(SimpleOptional<string> value) {
-        if ((bool)value) {
+        if (value) {
             setItemString("stdin", value.Value);
         } else {
             removeItem("stdin");
@@ -162,7 +162,7 @@ public class FilterCommandInfo : BasicJsonObject {
     }
 
     public void setWorkingDirectory(SimpleOptional<string> value) {
-        if ((bool)value) {
+        if (value) {
             setItemString("workingDirectory", value.Value);
         } else {
             removeItem("workingDirectory");

@@ -258,7 +258,7 @@ namespace InterProcess.Types
         {
             if (NumHelper.int52Min() > value || NumHelper.int52Max() < value)
                 throw new ArgumentOutOfRangeException("Value is larger than max int supported");
-            setDouble((double)value);
+            setDouble(value);
         }
 
         public bool isUInt52()
@@ -278,7 +278,7 @@ namespace InterProcess.Types
         {
             if (NumHelper.uint52Min() > value || NumHelper.uint52Max() < value)
                 throw new ArgumentOutOfRangeException("Value is larger than max int supported");
-            setDouble((double)value);
+            setDouble(value);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace InterProcess.Types
         {
             if (isInt52())
             {
-                double d = getDouble((double)defaultValue);
+                double d = getDouble(defaultValue);
                 if (NumHelper.int52Min() <= d && NumHelper.int52Max() >= d)
                     return (long)d;
             }
@@ -332,7 +332,7 @@ namespace InterProcess.Types
         {
             if (isUInt52())
             {
-                double d = getDouble((double)defaultValue);
+                double d = getDouble(defaultValue);
                 if (NumHelper.uint52Min() <= d && NumHelper.uint52Max() >= d)
                     return (ulong)d;
             }
