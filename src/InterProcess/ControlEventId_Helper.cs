@@ -2,8 +2,8 @@ namespace InterProcess {
   public class ControlEventId_Helper {
     public static string toString(ControlEventId value) {
       // Only the value 0 has a name; every other value yields an empty string.
-      switch ((int)(value)) {
-        case 0:       return "Unknown";
+      switch (value) {
+        case ControlEventId.Unknown:       return "Unknown";
         default:       return "";
       }
     }

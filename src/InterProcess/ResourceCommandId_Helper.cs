@@ -2,8 +2,8 @@ namespace InterProcess {
   public class ResourceCommandId_Helper {
     public static string toString(ResourceCommandId value) {
       // Only the value 0 has a name; any other value gives "".
-      switch ((int)(value)) {
-        case 0:       return "Unknown";
+      switch (value) {
+        case ResourceCommandId.Unknown:       return "Unknown";
         default:       return "";
       }
     }

@@ -2,8 +2,8 @@ namespace InterProcess {
   public class ResourceEventId_Helper {
     public static string toString(ResourceEventId value) {
       // Only 0 has a name; any other value yields an empty string.
-      switch ((int)(value)) {
-        case 0:       return "Unknown";
+      switch (value) {
+        case ResourceEventId.Unknown:       return "Unknown";
         default:       return "";
       }
     }
