@@ -435,10 +435,10 @@ namespace DrataTec
             public Dictionary<Platform, string> toMap()
             {
                 var ret = new Dictionary<Platform, string>();
-                foreach (var key_ in allMapItemKeys())
+                foreach (var key in allMapItemKeys())
                 {
-                    var item = getMapItem(key_);
-                    if (item) ret[key_] = item.Value;
+                    var item = getMapItem(key);
+                    if (item) ret[key] = item.Value;
                 }
                 return ret;
             }

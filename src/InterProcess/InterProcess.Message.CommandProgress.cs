@@ -42,13 +42,13 @@ public class MessageCommandProgress : MessageCommandBase
     {
         if (isItemArray("ProgressList"))
         {
-            BasicJsonArray temp = getItemArray("ProgressList");
-            List<MessageProgressInfo> o = new List<MessageProgressInfo>();
-            for (int i = 0; i < temp.size(); i++)
+            BasicJsonArray array = getItemArray("ProgressList");
+            List<MessageProgressInfo> list = new List<MessageProgressInfo>();
+            for (int i = 0; i < array.size(); i++)
             {
-                o.Add(new MessageProgressInfo(temp.getItemObject(i)));
+                list.Add(new MessageProgressInfo(array.getItemObject(i)));
             }
-            return o;
+            return list;
         }
         else if (isItemObject("ProgressList"))
         {
@@ -61,16 +61,16 @@ public class MessageCommandProgress : MessageCommandBase
     
     public void setProgressList(List<MessageProgressInfo> value)
     {
-        BasicJsonArray o = new BasicJsonArray();
+        BasicJsonArray array = new BasicJsonArray();
         for (int i = 0; i < value.Count; i++)
         {
             // The slot must exist before setItemObject can write at index i, so a placeholder is
             // appended first.
-            o.appendItem(new BasicJsonValue());
-            o.setItemObject(i, value[i]);
+            array.appendItem(new BasicJsonValue());
+            array.setItemObject(i, value[i]);
         }
         // An empty list still writes an empty array. It does not remove the key.
-        this.setItemArray("ProgressList", o);
+        this.setItemArray("ProgressList", array);
     }
 }
 

@@ -85,33 +85,33 @@ public class FileType_Helper
     /// </summary>
     public static string toString(FileType value)
     {
-        List<string> o = new List<string>();
+        List<string> names = new List<string>();
         if ((value & FileType.Unknown) == 0)
         {
-            o.Add(flagToString(FileType.Unknown));
+            names.Add(flagToString(FileType.Unknown));
         }
         if ((value & FileType.File) == FileType.File)
         {
-            o.Add(flagToString(FileType.File));
+            names.Add(flagToString(FileType.File));
         }
         if ((value & FileType.Directory) == FileType.Directory)
         {
-            o.Add(flagToString(FileType.Directory));
+            names.Add(flagToString(FileType.Directory));
         }
         if ((value & FileType.SymbolicLink) == FileType.SymbolicLink)
         {
-            o.Add(flagToString(FileType.SymbolicLink));
+            names.Add(flagToString(FileType.SymbolicLink));
         }
         if ((value & FileType.SymbolicLinkFile) == FileType.SymbolicLinkFile)
         {
-            o.Add(flagToString(FileType.SymbolicLinkFile));
+            names.Add(flagToString(FileType.SymbolicLinkFile));
         }
         if ((value & FileType.SymbolicLinkDirectory) == FileType.SymbolicLinkDirectory)
         {
-            o.Add(flagToString(FileType.SymbolicLinkDirectory));
+            names.Add(flagToString(FileType.SymbolicLinkDirectory));
         }
         // An empty list joins to an empty string.
-        return String.Join(",", o);
+        return String.Join(",", names);
     }
     
     /// <summary>
@@ -126,13 +126,13 @@ public class FileType_Helper
         }
         // Parts are not trimmed. In "File, Directory" the second part " Directory" matches nothing
         // and adds Unknown.
-        string[] temp = str.Split(new char[]{ ',' });
-        FileType o = FileType.Unknown;
-        for (int i = 0; i < temp.Length; i++)
+        string[] parts = str.Split(new char[]{ ',' });
+        FileType result = FileType.Unknown;
+        for (int i = 0; i < parts.Length; i++)
         {
-            o |= flagFromString(temp[i], FileType.Unknown);
+            result |= flagFromString(parts[i], FileType.Unknown);
         }
-        return o;
+        return result;
     }
 }
 
@@ -245,48 +245,48 @@ public class FilePermissions_Helper
     /// </summary>
     public static string toString(FilePermissions value)
     {
-        List<string> o = new List<string>();
+        List<string> names = new List<string>();
         if ((value & FilePermissions.None) == 0)
         {
-            o.Add(flagToString(FilePermissions.None));
+            names.Add(flagToString(FilePermissions.None));
         }
         if ((value & FilePermissions.OtherExecute) == FilePermissions.OtherExecute)
         {
-            o.Add(flagToString(FilePermissions.OtherExecute));
+            names.Add(flagToString(FilePermissions.OtherExecute));
         }
         if ((value & FilePermissions.OtherWrite) == FilePermissions.OtherWrite)
         {
-            o.Add(flagToString(FilePermissions.OtherWrite));
+            names.Add(flagToString(FilePermissions.OtherWrite));
         }
         if ((value & FilePermissions.OtherRead) == FilePermissions.OtherRead)
         {
-            o.Add(flagToString(FilePermissions.OtherRead));
+            names.Add(flagToString(FilePermissions.OtherRead));
         }
         if ((value & FilePermissions.GroupExecute) == FilePermissions.GroupExecute)
         {
-            o.Add(flagToString(FilePermissions.GroupExecute));
+            names.Add(flagToString(FilePermissions.GroupExecute));
         }
         if ((value & FilePermissions.GroupWrite) == FilePermissions.GroupWrite)
         {
-            o.Add(flagToString(FilePermissions.GroupWrite));
+            names.Add(flagToString(FilePermissions.GroupWrite));
         }
         if ((value & FilePermissions.GroupRead) == FilePermissions.GroupRead)
         {
-            o.Add(flagToString(FilePermissions.GroupRead));
+            names.Add(flagToString(FilePermissions.GroupRead));
         }
         if ((value & FilePermissions.UserExecute) == FilePermissions.UserExecute)
         {
-            o.Add(flagToString(FilePermissions.UserExecute));
+            names.Add(flagToString(FilePermissions.UserExecute));
         }
         if ((value & FilePermissions.UserWrite) == FilePermissions.UserWrite)
         {
-            o.Add(flagToString(FilePermissions.UserWrite));
+            names.Add(flagToString(FilePermissions.UserWrite));
         }
         if ((value & FilePermissions.UserRead) == FilePermissions.UserRead)
         {
-            o.Add(flagToString(FilePermissions.UserRead));
+            names.Add(flagToString(FilePermissions.UserRead));
         }
-        return String.Join(",", o);
+        return String.Join(",", names);
     }
     
     /// <summary>
@@ -299,13 +299,13 @@ public class FilePermissions_Helper
         {
             return defaultValue;
         }
-        string[] temp = str.Split(new char[]{ ',' });
-        FilePermissions o = FilePermissions.None;
-        for (int i = 0; i < temp.Length; i++)
+        string[] parts = str.Split(new char[]{ ',' });
+        FilePermissions result = FilePermissions.None;
+        for (int i = 0; i < parts.Length; i++)
         {
-            o |= flagFromString(temp[i], FilePermissions.None);
+            result |= flagFromString(parts[i], FilePermissions.None);
         }
-        return o;
+        return result;
     }
 }
 

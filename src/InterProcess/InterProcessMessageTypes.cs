@@ -1087,18 +1087,18 @@ namespace InterProcess
 
 		public bool isMapItem(Utilities.OperatingSystem key)
 		{
-			string key2 = Utilities.OperatingSystem_Helper.toString(key);
-			return isItem(key2);
+			string keyString = Utilities.OperatingSystem_Helper.toString(key);
+			return isItem(keyString);
 		}
 
 		public InterProcess.Types.SimpleOptional<string> getMapItem(Utilities.OperatingSystem key)
 		{
-			string key2 = Utilities.OperatingSystem_Helper.toString(key);
+			string keyString = Utilities.OperatingSystem_Helper.toString(key);
 			// Only string entries count as present. Other JSON kinds under the same key give an
 			// empty optional.
-			if (isItemString(key2))
+			if (isItemString(keyString))
 			{
-				return new InterProcess.Types.SimpleOptional<string>(getItemString(key2, ""));
+				return new InterProcess.Types.SimpleOptional<string>(getItemString(keyString, ""));
 			}
 			else
 			{
@@ -1108,14 +1108,14 @@ namespace InterProcess
 
 		public void setMapItem(Utilities.OperatingSystem key, string value)
 		{
-			string key2 = Utilities.OperatingSystem_Helper.toString(key);
-			setItemString(key2, value);
+			string keyString = Utilities.OperatingSystem_Helper.toString(key);
+			setItemString(keyString, value);
 		}
 
 		public void removeMapItem(Utilities.OperatingSystem key)
 		{
-			string key2 = Utilities.OperatingSystem_Helper.toString(key);
-			removeItem(key2);
+			string keyString = Utilities.OperatingSystem_Helper.toString(key);
+			removeItem(keyString);
 		}
 
 		/// <summary>
@@ -1208,18 +1208,18 @@ namespace InterProcess
 		{
 			// The key is turned into its dot-joined string before the lookup. Two versions that
 			// print the same therefore address the same entry.
-			string key2 = key.toString('.');
-			return isItem(key2);
+			string keyString = key.toString('.');
+			return isItem(keyString);
 		}
 
 		public InterProcess.Types.SimpleOptional<StorageRootOSInfo> getMapItem(InterProcess.Types.ApplicationVersion key)
 		{
-			string key2 = key.toString('.');
+			string keyString = key.toString('.');
 			// An entry that exists but is not an object counts as absent here. isMapItem would
 			// still report it.
-			if (isItemObject(key2))
+			if (isItemObject(keyString))
 			{
-				return new InterProcess.Types.SimpleOptional<StorageRootOSInfo>(new StorageRootOSInfo(getItemObject(key2)));
+				return new InterProcess.Types.SimpleOptional<StorageRootOSInfo>(new StorageRootOSInfo(getItemObject(keyString)));
 			}
 			else
 			{
@@ -1229,14 +1229,14 @@ namespace InterProcess
 
 		public void setMapItem(InterProcess.Types.ApplicationVersion key, StorageRootOSInfo value)
 		{
-			string key2 = key.toString('.');
-			setItemObject(key2, value);
+			string keyString = key.toString('.');
+			setItemObject(keyString, value);
 		}
 
 		public void removeMapItem(InterProcess.Types.ApplicationVersion key)
 		{
-			string key2 = key.toString('.');
-			removeItem(key2);
+			string keyString = key.toString('.');
+			removeItem(keyString);
 		}
 
 		/// <summary>
