@@ -45,8 +45,7 @@ public class FilterCommandInfo : BasicJsonObject {
             }
             return result;
         } else if (isItemInt32("affinity")) {
-            var value = getItemInt32("affinity", 0);
-            return new List<int> { value };
+            return new List<int> { getItemInt32("affinity", 0) };
         } else {
             // A missing or wrongly typed "affinity" yields an empty list, never null.
             return new List<int>();
@@ -78,8 +77,7 @@ public class FilterCommandInfo : BasicJsonObject {
         if (isItemObject("environmentVariables")) {
             var obj = getItemObject("environmentVariables");
             var result = new Dictionary<string, string>();
-            var keys = obj.allItemKeys();
-            foreach(var k in keys) {
+            foreach(var k in obj.allItemKeys()) {
                 // Non-string values read as "", and a key repeated in the source throws here
                 // because Dictionary.Add rejects duplicates.
                 result.Add(k, obj.getItemString(k, ""));

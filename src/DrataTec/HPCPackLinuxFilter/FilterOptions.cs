@@ -54,8 +54,7 @@ public class FilterOptions : BasicJsonObject {
         if (isItemObject("UNCLinuxPathMappings")) {
             var obj = getItemObject("UNCLinuxPathMappings");
             var result = new Dictionary<string, string>();
-            var keys = obj.allItemKeys();
-            foreach(var k in keys) {
+            foreach(var k in obj.allItemKeys()) {
                 // Non-string mapping targets read as "", and a duplicated source key throws on
                 // Add.
                 result.Add(k, obj.getItemString(k, ""));

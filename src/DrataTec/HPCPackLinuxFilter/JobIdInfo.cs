@@ -55,8 +55,7 @@ public class JobIdInfo : BasicJsonObject {
             }
             return result;
         } else if (isItemInt32("ResIds")) {
-            var value = getItemInt32("ResIds", 0);
-            return new List<int> { value };
+            return new List<int> { getItemInt32("ResIds", 0) };
         } else {
             return new List<int>();
         }

@@ -10,8 +10,7 @@ namespace InterProcess.Types {
     static public long int52Max() {
       // 1 << 53 gives 9007199254740992, the largest magnitude at which a double still holds every
       // integer exactly.
-      long i = 1;
-      return i << 53;
+      return 1L << 53;
     }
 
     /*! Returns the minimum signed value that can be round-tripped to JavaScript thru JSON format without losing precision. */
