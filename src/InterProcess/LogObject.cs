@@ -22,9 +22,9 @@ namespace InterProcess {
         /// The parent is called before the writer, so if the parent throws, this writer never gets
         /// the message. Either sink may be absent; with neither attached the message is dropped.
         /// </summary>
-        public void addTolog(string message, LogLevel logLevel, System.DateTime dateTime) {
+        public void addToLog(string message, LogLevel logLevel, System.DateTime dateTime) {
             if (m_Parent != null) {
-                m_Parent.addTolog(message, logLevel, dateTime);
+                m_Parent.addToLog(message, logLevel, dateTime);
             }
             if (m_Writer != null) {
                 m_Writer.writeLog(message, logLevel, dateTime);
@@ -34,17 +34,17 @@ namespace InterProcess {
         /// Messages without a timestamp are stamped in UTC, so callers passing their own times
         /// should also use UTC.
         /// </summary>
-        public void addTolog(string message, LogLevel logLevel) {
-            addTolog(message, logLevel, System.DateTime.UtcNow);
+        public void addToLog(string message, LogLevel logLevel) {
+            addToLog(message, logLevel, System.DateTime.UtcNow);
         }
         /// <summary>
         /// Exceptions always go in at Error level, whatever their kind.
         /// </summary>
-        public void addTolog(System.Exception e, System.DateTime dateTime) {
-            addTolog(MessageHelpers.generateExceptionMessage(e), LogLevel.Error, dateTime);
+        public void addToLog(System.Exception e, System.DateTime dateTime) {
+            addToLog(MessageHelpers.generateExceptionMessage(e), LogLevel.Error, dateTime);
         }
-        public void addTolog(System.Exception e) {
-            addTolog(e, System.DateTime.UtcNow);
+        public void addToLog(System.Exception e) {
+            addToLog(e, System.DateTime.UtcNow);
         }    
     }
 }

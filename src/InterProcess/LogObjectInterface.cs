@@ -7,7 +7,7 @@ namespace InterProcess
   /// </summary>
   public interface LogObjectInterface
   {
-    void addTolog(string message, LogLevel logLevel, System.DateTime dateTime);
-    void addTolog(string message, LogLevel logLevel);
+    void addToLog(string message, LogLevel logLevel, System.DateTime dateTime);
+    void addToLog(string message, LogLevel logLevel);
   }
 }

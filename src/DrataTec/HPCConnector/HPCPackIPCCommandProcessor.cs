@@ -338,7 +338,7 @@ namespace DrataTec.HPCConnector {
 
             IList<HPCPackNodeInfo> nodes;
             {
-                addTolog("Checking Nodes", LogLevel.Debug);
+                addToLog("Checking Nodes", LogLevel.Debug);
 
                 // The result of this call is not used; HPCPackNodeInfo.fromIScheduler reads the
                 // nodes itself.
@@ -354,7 +354,7 @@ namespace DrataTec.HPCConnector {
                 List<DataClusterNodeInfo> clusterNodeInfos = new List<DataClusterNodeInfo>();
 
                 foreach (HPCPackNodeInfo node in nodes) {
-                    addTolog("Checking Node : " + node.name, LogLevel.Debug);
+                    addToLog("Checking Node : " + node.name, LogLevel.Debug);
                     OperatingSystem platform = node.operatingSystem();
                     List<string> platformNodeList;
                     if (m_PlatformNodes.TryGetValue(platform, out platformNodeList)) {
@@ -392,9 +392,9 @@ namespace DrataTec.HPCConnector {
 
             Dictionary <string, SortedSet<string>> nodeGroups = new Dictionary<string, SortedSet<string>>();
             {
-                addTolog("Checking Node Groups", LogLevel.Debug);
+                addToLog("Checking Node Groups", LogLevel.Debug);
                 foreach (string nodeGroupName in m_Scheduler.GetNodeGroupList()) {
-                    addTolog("Checking Node Group : " + nodeGroupName, LogLevel.Debug);
+                    addToLog("Checking Node Group : " + nodeGroupName, LogLevel.Debug);
                     IStringCollection nodeCollection = m_Scheduler.GetNodesInNodeGroup(nodeGroupName);
                     nodeGroups.Add(nodeGroupName, new SortedSet<string>(nodeCollection));
                 }
@@ -407,12 +407,12 @@ namespace DrataTec.HPCConnector {
             m_JobTemplates = new Dictionary<string, HPCPackJobTemplateInfo>();
             IStringCollection jobTemplateNames = m_Scheduler.GetJobTemplateList();
 
-            addTolog("Checking Job Templates", LogLevel.Debug);
+            addToLog("Checking Job Templates", LogLevel.Debug);
 
             DataRuntimeLimitsInfo options_RunTimeLimits = m_Config.getRunTimeLimits();
 
             foreach (string jobTemplateName in jobTemplateNames) {
-                addTolog("Checking Job Template: " + jobTemplateName, LogLevel.Debug);
+                addToLog("Checking Job Template: " + jobTemplateName, LogLevel.Debug);
 
                 m_Scheduler.GetJobTemplateXml(jobTemplateName);
                 HPCPackJobTemplateInfo jobTemplateInfo = HPCPackJobTemplateInfo.CreateFromXml(m_Scheduler.GetJobTemplateXml(jobTemplateName));
@@ -594,7 +594,7 @@ namespace DrataTec.HPCConnector {
                     // Templates whose unit type allows neither Core nor GPU cannot be expressed to
                     // the client. The continue skips to the next template.
                     if ((jobTemplateInfo.unitType.enabled) && (!jobTemplateInfo.unitType.contains(Microsoft.Hpc.Scheduler.Properties.JobUnitType.Core)) && (!jobTemplateInfo.unitType.contains(Microsoft.Hpc.Scheduler.Properties.JobUnitType.GPU))) {
-                        addTolog("Unable to add " + jobTemplateName + " No Supported Unit Type. Only Core and GPU is supported", LogLevel.Debug);
+                        addToLog("Unable to add " + jobTemplateName + " No Supported Unit Type. Only Core and GPU is supported", LogLevel.Debug);
                         continue;
                     }
 
@@ -605,7 +605,7 @@ namespace DrataTec.HPCConnector {
                         // A template with no operating system left after the node and limit
                         // filtering has nowhere to run, so it is not offered.
                         if (operatingSystems.Count == 0) {
-                            addTolog("Unable to add " + jobTemplateName + " No Supported Platforms", LogLevel.Debug);
+                            addToLog("Unable to add " + jobTemplateName + " No Supported Platforms", LogLevel.Debug);
                             continue;
                         }
 
@@ -854,7 +854,7 @@ namespace DrataTec.HPCConnector {
                         // swallowed so that the original exception is the one rethrown.
                         m_Scheduler.CancelJob(nativeJobId, lastErrorMessage, true);
                     } catch {}
-                    addTolog(lastErrorMessage, LogLevel.Error);
+                    addToLog(lastErrorMessage, LogLevel.Error);
                     throw e;
                 }
             }
@@ -1531,7 +1531,7 @@ namespace DrataTec.HPCConnector {
                                     job.SoftwareLicense.Add(licenseKeyPrefixed + ":" + licenseCount.ToString());
                                     break;
                                 default:
-                                    addTolog("Unsupported License Count Type : " + dLicense.getCountType().ToString(), LogLevel.Error);
+                                    addToLog("Unsupported License Count Type : " + dLicense.getCountType().ToString(), LogLevel.Error);
                                     job.SoftwareLicense.Add(licenseKeyPrefixed + ":*");
                                     break;
 
@@ -1816,7 +1816,7 @@ namespace DrataTec.HPCConnector {
                 if (args.Exception != null) {
                     s = s + " - " + args.Exception.Message;
                 }
-                addTolog(s, LogLevel.Informational);
+                addToLog(s, LogLevel.Informational);
 
                 // Only Disconnected and Unauthorized are passed on to the base disconnect event.
                 // Every event is logged, and errors in this handler are swallowed.
