@@ -42,7 +42,7 @@ namespace DrataTec.HPCConnector {
     /// </summary>
     public void setDefaultLicenseWaitTimeLimit(InterProcess.Types.SimpleOptional<long> value)
     {
-      if ((bool)value)
+      if (value)
       {
         setItemInt64("DefaultLicenseWaitTimeLimit", value.Value);
       }

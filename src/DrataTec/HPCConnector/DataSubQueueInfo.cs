@@ -114,7 +114,7 @@ namespace DrataTec.HPCConnector {
     /// </summary>
     public void setDefaultPriorityId(InterProcess.Types.SimpleOptional<string> value)
     {
-      if ((bool)value)
+      if (value)
       {
         setItemString("DefaultPriorityId", value.Value);
       }
@@ -173,7 +173,7 @@ namespace DrataTec.HPCConnector {
 
     public void setDefaultProjectId(InterProcess.Types.SimpleOptional<string> value)
     {
-      if ((bool)value)
+      if (value)
       {
         setItemString("DefaultProjectId", value.Value);
       }

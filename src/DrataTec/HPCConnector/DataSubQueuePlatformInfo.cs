@@ -386,7 +386,7 @@ namespace DrataTec.HPCConnector {
     public void setValidCoreMultipleOf(InterProcess.Types.SimpleOptional<int> value)
     {
       // An empty optional removes the key instead of writing 0, keeping absence round-trippable.
-      if ((bool)value)
+      if (value)
       {
         setItemInt32("ValidCoreMultipleOf", value.Value);
       }
@@ -502,7 +502,7 @@ namespace DrataTec.HPCConnector {
 
     public void setValidGPUMultipleOf(InterProcess.Types.SimpleOptional<int> value)
     {
-      if ((bool)value)
+      if (value)
       {
         setItemInt32("ValidGPUMultipleOf", value.Value);
       }
