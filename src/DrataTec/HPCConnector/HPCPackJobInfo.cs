@@ -52,7 +52,7 @@ namespace DrataTec.HPCConnector
 		public void setUserState(SimpleOptional<JobUserRequestState> value)
 		{
 			// An empty optional removes the key, so a later read also yields empty.
-			if((bool)value)
+			if(value)
 			{
 				setItemString("UserState", JobUserRequestState_Helper.toString(value.Value));
 			}

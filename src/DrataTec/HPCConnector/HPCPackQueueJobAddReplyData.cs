@@ -44,7 +44,7 @@ namespace DrataTec.HPCConnector
 		public void setJobId(SimpleOptional<string> value)
 		{
 			// An empty optional removes "JobId" instead of storing an empty string.
-			if((bool)value)
+			if(value)
 			{
 				setItemString("JobId", value.Value);
 			}

@@ -85,7 +85,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDataRequest() : base()
     {
     }
-    public MeldafenDataRequest(MeldafenDataRequest o) : base((InterProcess.MessageCommandRequestData)o)
+    public MeldafenDataRequest(MeldafenDataRequest o) : base(o)
     {
     }
     public MeldafenDataRequest(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -107,7 +107,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDataReply() : base()
     {
     }
-    public MeldafenDataReply(MeldafenDataReply o) : base((InterProcess.MessageCommandReplyData)o)
+    public MeldafenDataReply(MeldafenDataReply o) : base(o)
     {
     }
     public MeldafenDataReply(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -128,7 +128,7 @@ namespace DrataTec.HPCConnector
     public MeldafenInitializeDataRequest() : base()
     {
     }
-    public MeldafenInitializeDataRequest(MeldafenInitializeDataRequest o) : base((MeldafenDataRequest)o)
+    public MeldafenInitializeDataRequest(MeldafenInitializeDataRequest o) : base(o)
     {
     }
     public MeldafenInitializeDataRequest(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -154,7 +154,7 @@ namespace DrataTec.HPCConnector
     public MeldafenInitializeDataReply() : base()
     {
     }
-    public MeldafenInitializeDataReply(MeldafenInitializeDataReply o) : base((MeldafenDataReply)o)
+    public MeldafenInitializeDataReply(MeldafenInitializeDataReply o) : base(o)
     {
     }
     public MeldafenInitializeDataReply(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -172,7 +172,7 @@ namespace DrataTec.HPCConnector
     public MeldafenTerminateDataRequest() : base()
     {
     }
-    public MeldafenTerminateDataRequest(MeldafenTerminateDataRequest o) : base((MeldafenDataRequest)o)
+    public MeldafenTerminateDataRequest(MeldafenTerminateDataRequest o) : base(o)
     {
     }
     public MeldafenTerminateDataRequest(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -190,7 +190,7 @@ namespace DrataTec.HPCConnector
     public MeldafenTerminateDataReply() : base()
     {
     }
-    public MeldafenTerminateDataReply(MeldafenTerminateDataReply o) : base((MeldafenDataReply)o)
+    public MeldafenTerminateDataReply(MeldafenTerminateDataReply o) : base(o)
     {
     }
     public MeldafenTerminateDataReply(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -212,7 +212,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDownloadDataRequest() : base()
     {
     }
-    public MeldafenDownloadDataRequest(MeldafenDownloadDataRequest o) : base((MeldafenDataRequest)o)
+    public MeldafenDownloadDataRequest(MeldafenDownloadDataRequest o) : base(o)
     {
     }
     public MeldafenDownloadDataRequest(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -248,7 +248,7 @@ namespace DrataTec.HPCConnector
     {
       if (isItemUInt64("ExpectedFileSize"))
       {
-        return new InterProcess.Types.SimpleOptional<ulong>(getItemUInt64("ExpectedFileSize", (ulong)0));
+        return new InterProcess.Types.SimpleOptional<ulong>(getItemUInt64("ExpectedFileSize", 0));
       }
       return new InterProcess.Types.SimpleOptional<ulong>();
     }
@@ -295,7 +295,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDownloadDataReply() : base()
     {
     }
-    public MeldafenDownloadDataReply(MeldafenDownloadDataReply o) : base((MeldafenDataReply)o)
+    public MeldafenDownloadDataReply(MeldafenDownloadDataReply o) : base(o)
     {
     }
     public MeldafenDownloadDataReply(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -321,7 +321,7 @@ namespace DrataTec.HPCConnector
     public MeldafenCanDownloadDataRequest() : base()
     {
     }
-    public MeldafenCanDownloadDataRequest(MeldafenCanDownloadDataRequest o) : base((MeldafenDataRequest)o)
+    public MeldafenCanDownloadDataRequest(MeldafenCanDownloadDataRequest o) : base(o)
     {
     }
     public MeldafenCanDownloadDataRequest(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -350,7 +350,7 @@ namespace DrataTec.HPCConnector
     public MeldafenCanDownloadDataReply() : base()
     {
     }
-    public MeldafenCanDownloadDataReply(MeldafenCanDownloadDataReply o) : base((MeldafenDataReply)o)
+    public MeldafenCanDownloadDataReply(MeldafenCanDownloadDataReply o) : base(o)
     {
     }
     public MeldafenCanDownloadDataReply(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -379,7 +379,7 @@ namespace DrataTec.HPCConnector
     public MeldafenUploadDataRequest() : base()
     {
     }
-    public MeldafenUploadDataRequest(MeldafenUploadDataRequest o) : base((MeldafenDataRequest)o)
+    public MeldafenUploadDataRequest(MeldafenUploadDataRequest o) : base(o)
     {
     }
     public MeldafenUploadDataRequest(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -424,7 +424,7 @@ namespace DrataTec.HPCConnector
     public MeldafenUploadDataReply() : base()
     {
     }
-    public MeldafenUploadDataReply(MeldafenUploadDataReply o) : base((MeldafenDataReply)o)
+    public MeldafenUploadDataReply(MeldafenUploadDataReply o) : base(o)
     {
     }
     public MeldafenUploadDataReply(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -450,7 +450,7 @@ namespace DrataTec.HPCConnector
     public MeldafenCanUploadDataRequest() : base()
     {
     }
-    public MeldafenCanUploadDataRequest(MeldafenCanUploadDataRequest o) : base((MeldafenDataRequest)o)
+    public MeldafenCanUploadDataRequest(MeldafenCanUploadDataRequest o) : base(o)
     {
     }
     public MeldafenCanUploadDataRequest(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -479,7 +479,7 @@ namespace DrataTec.HPCConnector
     public MeldafenCanUploadDataReply() : base()
     {
     }
-    public MeldafenCanUploadDataReply(MeldafenCanUploadDataReply o) : base((MeldafenDataReply)o)
+    public MeldafenCanUploadDataReply(MeldafenCanUploadDataReply o) : base(o)
     {
     }
     public MeldafenCanUploadDataReply(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -508,7 +508,7 @@ namespace DrataTec.HPCConnector
     public MeldafenSSHOptions() : base()
     {
     }
-    public MeldafenSSHOptions(MeldafenSSHOptions o) : base((InterProcess.Types.BasicJsonObject)o)
+    public MeldafenSSHOptions(MeldafenSSHOptions o) : base(o)
     {
     }
     public MeldafenSSHOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -566,7 +566,7 @@ namespace DrataTec.HPCConnector
     public MeldafenServiceLevelDefinitionOption() : base()
     {
     }
-    public MeldafenServiceLevelDefinitionOption(MeldafenServiceLevelDefinitionOption o) : base((InterProcess.Types.BasicJsonObject)o)
+    public MeldafenServiceLevelDefinitionOption(MeldafenServiceLevelDefinitionOption o) : base(o)
     {
     }
     public MeldafenServiceLevelDefinitionOption(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -593,7 +593,7 @@ namespace DrataTec.HPCConnector
     public MeldafenServiceLevelDefinitionOptions() : base()
     {
     }
-    public MeldafenServiceLevelDefinitionOptions(MeldafenServiceLevelDefinitionOptions o) : base((InterProcess.Types.BasicJsonObject)o)
+    public MeldafenServiceLevelDefinitionOptions(MeldafenServiceLevelDefinitionOptions o) : base(o)
     {
     }
     public MeldafenServiceLevelDefinitionOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -689,7 +689,7 @@ namespace DrataTec.HPCConnector
     public MeldafenFastFileTransferOptions() : base()
     {
     }
-    public MeldafenFastFileTransferOptions(MeldafenFastFileTransferOptions o) : base((InterProcess.Types.BasicJsonObject)o)
+    public MeldafenFastFileTransferOptions(MeldafenFastFileTransferOptions o) : base(o)
     {
     }
     public MeldafenFastFileTransferOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -738,7 +738,7 @@ namespace DrataTec.HPCConnector
     public MeldafenOptions() : base()
     {
     }
-    public MeldafenOptions(MeldafenOptions o) : base((InterProcess.Types.BasicJsonObject)o)
+    public MeldafenOptions(MeldafenOptions o) : base(o)
     {
     }
     public MeldafenOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -776,7 +776,7 @@ namespace DrataTec.HPCConnector
     /// </summary>
     public long getCachedCoreTypesMaximumAge()
     {
-      return getItemInt64("CachedCoreTypesMaximumAge", (long)86400);
+      return getItemInt64("CachedCoreTypesMaximumAge", 86400);
     }
     public void setCachedCoreTypesMaximumAge(long value)
     {
@@ -867,7 +867,7 @@ namespace DrataTec.HPCConnector
     public MeldafenConfig() : base(HPCConnectorType.Meldafen)
     {
     }
-    public MeldafenConfig(MeldafenConfig o) : base((Config)o)
+    public MeldafenConfig(MeldafenConfig o) : base(o)
     {
     }
     public MeldafenConfig(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -896,7 +896,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDataJobSubmitInfoOptions() : base()
     {
     }
-    public MeldafenDataJobSubmitInfoOptions(MeldafenDataJobSubmitInfoOptions o) : base((DataJobSubmitInfoOptions)o)
+    public MeldafenDataJobSubmitInfoOptions(MeldafenDataJobSubmitInfoOptions o) : base(o)
     {
     }
     public MeldafenDataJobSubmitInfoOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -947,7 +947,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDataProjectInfoOptions() : base()
     {
     }
-    public MeldafenDataProjectInfoOptions(MeldafenDataProjectInfoOptions o) : base((DataProjectInfoOptions)o)
+    public MeldafenDataProjectInfoOptions(MeldafenDataProjectInfoOptions o) : base(o)
     {
     }
     public MeldafenDataProjectInfoOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -1005,7 +1005,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDataPriorityInfoOptions() : base()
     {
     }
-    public MeldafenDataPriorityInfoOptions(MeldafenDataPriorityInfoOptions o) : base((DataPriorityInfoOptions)o)
+    public MeldafenDataPriorityInfoOptions(MeldafenDataPriorityInfoOptions o) : base(o)
     {
     }
     public MeldafenDataPriorityInfoOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -1035,7 +1035,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDataSubQueueInfoOptions() : base()
     {
     }
-    public MeldafenDataSubQueueInfoOptions(MeldafenDataSubQueueInfoOptions o) : base((DataSubQueueInfoOptions)o)
+    public MeldafenDataSubQueueInfoOptions(MeldafenDataSubQueueInfoOptions o) : base(o)
     {
     }
     public MeldafenDataSubQueueInfoOptions(System.Text.Json.Nodes.JsonObject o) : base(o)
@@ -1057,7 +1057,7 @@ namespace DrataTec.HPCConnector
     }
     public double getProcessorBaseClockSpeed()
     {
-      return getItemDouble("ProcessorBaseClockSpeed", (double)0);
+      return getItemDouble("ProcessorBaseClockSpeed", 0);
     }
     public void setProcessorBaseClockSpeed(double value)
     {
@@ -1065,7 +1065,7 @@ namespace DrataTec.HPCConnector
     }
     public double getMemoryPerCore()
     {
-      return getItemDouble("MemoryPerCore", (double)0);
+      return getItemDouble("MemoryPerCore", 0);
     }
     public void setMemoryPerCore(double value)
     {
@@ -1073,7 +1073,7 @@ namespace DrataTec.HPCConnector
     }
     public double getInterconnectSpeedPerSecond()
     {
-      return getItemDouble("InterconnectSpeedPerSecond", (double)0);
+      return getItemDouble("InterconnectSpeedPerSecond", 0);
     }
     public void setInterconnectSpeedPerSecond(double value)
     {
@@ -1081,7 +1081,7 @@ namespace DrataTec.HPCConnector
     }
     public double getOnDemandEconomyPricePerCoreHour()
     {
-      return getItemDouble("OnDemandEconomyPricePerCoreHour", (double)0);
+      return getItemDouble("OnDemandEconomyPricePerCoreHour", 0);
     }
     public void setOnDemandEconomyPricePerCoreHour(double value)
     {
@@ -1089,7 +1089,7 @@ namespace DrataTec.HPCConnector
     }
     public double getOnDemandPriorityPricePerCoreHour()
     {
-      return getItemDouble("OnDemandPriorityPricePerCoreHour", (double)0);
+      return getItemDouble("OnDemandPriorityPricePerCoreHour", 0);
     }
     public void setOnDemandPriorityPricePerCoreHour(double value)
     {
@@ -1113,7 +1113,7 @@ namespace DrataTec.HPCConnector
     public MeldafenDataQueueInfoOptions() : base()
     {
     }
-    public MeldafenDataQueueInfoOptions(MeldafenDataQueueInfoOptions o) : base((DataQueueInfoOptions)o)
+    public MeldafenDataQueueInfoOptions(MeldafenDataQueueInfoOptions o) : base(o)
     {
     }
     public MeldafenDataQueueInfoOptions(System.Text.Json.Nodes.JsonObject o) : base(o)

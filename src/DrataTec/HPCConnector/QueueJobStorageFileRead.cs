@@ -89,7 +89,7 @@ namespace DrataTec.HPCConnector {
     /// </summary>
     public UInt64 getStartPos()
     {
-      return getItemUInt64("StartPos", (UInt64)0);
+      return getItemUInt64("StartPos", 0);
     }
 
     public void setStartPos(UInt64 value)
@@ -105,7 +105,7 @@ namespace DrataTec.HPCConnector {
     {
       if (isItemUInt64("Length"))
       {
-        return new SimpleOptional<UInt64>(getItemUInt64("Length", (UInt64)0));
+        return new SimpleOptional<UInt64>(getItemUInt64("Length", 0));
       }
       return new SimpleOptional<UInt64>();
     }
