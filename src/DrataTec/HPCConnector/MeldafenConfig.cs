@@ -632,8 +632,7 @@ namespace DrataTec.HPCConnector
     /// </summary>
     public bool isMapItem(string key)
     {
-      string keyCopy = key;
-      return isItem(keyCopy);
+      return isItem(key);
     }
     /// <summary>
     /// Empty when the key is absent or holds something other than a JSON object.
@@ -652,8 +651,7 @@ namespace DrataTec.HPCConnector
     }
     public void removeMapItem(string key)
     {
-      string keyCopy = key;
-      removeItem(keyCopy);
+      removeItem(key);
     }
     /// <summary>
     /// Builds a fresh map object from a dictionary; an empty dictionary yields an object with no
