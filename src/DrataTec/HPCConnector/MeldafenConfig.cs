@@ -988,12 +988,12 @@ namespace DrataTec.HPCConnector
     public void setBudgets(List<string> value)
     {
       var newValue = new InterProcess.Types.BasicJsonArray();
-      for (var vacro = 0; vacro < value.Count; vacro++)
+      for (var i = 0; i < value.Count; i++)
       {
         // A placeholder slot is appended first so that setItemString has an existing index to
-        // write into at position vacro.
+        // write into at position i.
         newValue.appendItem(new InterProcess.Types.BasicJsonValue());
-        newValue.setItemString(vacro, value[vacro]);
+        newValue.setItemString(i, value[i]);
       }
       setItemArray("Budgets", newValue);
     }
