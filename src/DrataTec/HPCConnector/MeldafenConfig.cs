@@ -608,23 +608,23 @@ namespace DrataTec.HPCConnector
     /// </summary>
     public List<string> allMapItemKeys()
     {
-      var List = new List<string>();
+      var list = new List<string>();
       foreach (var elem in allItemKeys())
       {
-        List.Add(elem);
+        list.Add(elem);
       }
-      return List;
+      return list;
     }
     public List<MeldafenServiceLevelDefinitionOption> allMapItems()
     {
-      var List = new List<MeldafenServiceLevelDefinitionOption>();
+      var list = new List<MeldafenServiceLevelDefinitionOption>();
       foreach (var elem in allItemKeys())
       {
         // Every key is wrapped as an option object through getItemObject, even when the stored
         // value is not an object, unlike getMapItem which checks first.
-        List.Add(new MeldafenServiceLevelDefinitionOption(getItemObject(elem)));
+        list.Add(new MeldafenServiceLevelDefinitionOption(getItemObject(elem)));
       }
-      return List;
+      return list;
     }
     /// <summary>
     /// True for any item under the key, whatever its JSON type, so it can be true where getMapItem
@@ -670,16 +670,16 @@ namespace DrataTec.HPCConnector
     }
     public Dictionary<string, MeldafenServiceLevelDefinitionOption> toMap()
     {
-      var Dictionary = new Dictionary<string, MeldafenServiceLevelDefinitionOption>();
+      var dictionary = new Dictionary<string, MeldafenServiceLevelDefinitionOption>();
       // Keys come back in whatever order allItemKeys yields them, and the Dictionary adds them in
       // that order; a repeated key would make Dictionary.Add throw.
       foreach (var elem in allMapItemKeys())
       {
         // toMap reads each key through getMapItem, which is empty for keys whose value is not a
         // JSON object; .Value on such an entry depends on SimpleOptional's behaviour when empty.
-        Dictionary.Add(elem, getMapItem(elem).Value);
+        dictionary.Add(elem, getMapItem(elem).Value);
       }
-      return Dictionary;
+      return dictionary;
     }
   }
   public class MeldafenFastFileTransferOptions : InterProcess.Types.BasicJsonObject
@@ -963,15 +963,15 @@ namespace DrataTec.HPCConnector
       // as a one-element list; anything else gives an empty list.
       if (isItemArray("Budgets"))
       {
-        var Array = getItemArray("Budgets");
-        var List = new List<string>();
-        for (var ctr = 0; ctr < Array.size(); ctr++)
+        var array = getItemArray("Budgets");
+        var list = new List<string>();
+        for (var ctr = 0; ctr < array.size(); ctr++)
         {
           // Non-string array elements come back as the empty-string default rather than being
           // skipped, so the list length always matches the array size.
-          List.Add(Array.getItemString(ctr, ""));
+          list.Add(array.getItemString(ctr, ""));
         }
-        return List;
+        return list;
       }
       else if (isItemString("Budgets"))
       {
