@@ -39,13 +39,11 @@ public class HPCConnectorDataFileVersion : BasicVersion {
 
     public static HPCConnectorDataFileVersion current() {
         // Current format is 3.0.0; min() is just 3, so any 3.x.y file is accepted.
-        var v = new uint[] { 3, 0, 0 };
-        return new HPCConnectorDataFileVersion(v);
+        return new HPCConnectorDataFileVersion(new uint[] { 3, 0, 0 });
     }
 
     public static HPCConnectorDataFileVersion min() {
-        var v = new uint[] { 3 };
-        return new HPCConnectorDataFileVersion(v);
+        return new HPCConnectorDataFileVersion(new uint[] { 3 });
     }
 
     public static bool isCompatible(HPCConnectorDataFileVersion version) {
