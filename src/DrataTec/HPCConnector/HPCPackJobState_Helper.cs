@@ -183,7 +183,7 @@ namespace DrataTec.HPCConnector
                 case HpcJobState.Canceled: // canceled
                     return JobState.Canceled;
                 case HpcJobState.Canceling:
-                    return JobState.CanceRequest;
+                    return JobState.CancelRequest;
                 // A value of zero has no named state in this switch and is mapped to Unknown
                 // instead of throwing.
                 case 0:
@@ -217,7 +217,7 @@ namespace DrataTec.HPCConnector
                 case TaskState.Canceled: // canceled
                     return JobState.Canceled;
                 case TaskState.Canceling:
-                    return JobState.CanceRequest;
+                    return JobState.CancelRequest;
                 // Same zero handling as the job mapping: Unknown rather than an exception.
                 case 0:
                     return JobState.Unknown;

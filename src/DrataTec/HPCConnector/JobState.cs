@@ -28,7 +28,7 @@ namespace DrataTec.HPCConnector
         Configured = Validating,
         Queued = Queueing,
         FinishRequest = Finishing,
-        CanceRequest = Stopping,
+        CancelRequest = Stopping,
         Canceled = Stopped,
     }
 }
