@@ -8,8 +8,8 @@ using Xunit;
 
 public class DataModelTests
 {
-    // Every name of the enum, including the 002 aliases, must be written as a helper string and
-    // read back as the same value; a name that is not an alias would be written as "".
+    // Every name of the enum, including the aliases the programs use, must be written as a helper
+    // string and read back as the same value; a name that is not an alias would be written as "".
     static void allNamesRoundTrip<T>(Func<T, string> toString, Func<string, T, T> fromString, T fallback) where T : struct, Enum
     {
         foreach (string name in Enum.GetNames<T>())
@@ -22,7 +22,7 @@ public class DataModelTests
     }
 
     [Fact]
-    public void EnumNamesOf002_TravelAsTheHelperStrings()
+    public void EnumNamesAndAliases_TravelAsTheHelperStrings()
     {
         allNamesRoundTrip<CommandId>(CommandId_Helper.toString, CommandId_Helper.fromString, CommandId.Unknown);
         allNamesRoundTrip<CommandEventId>(CommandEventId_Helper.toString, CommandEventId_Helper.fromString, CommandEventId.Unknown);
